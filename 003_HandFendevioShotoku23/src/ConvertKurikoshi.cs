@@ -1,0 +1,6 @@
+namespace Hand.Fendevio.Shotoku23
+{
+    public partial class ConvertKurikoshi
+    {
+    }
+}
