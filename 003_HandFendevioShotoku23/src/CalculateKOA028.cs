@@ -1,6 +1,5 @@
 using System;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.LambdaForm;
 
 namespace Hand.Fendevio.Shotoku23
 {

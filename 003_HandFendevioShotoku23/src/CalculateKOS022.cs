@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Management;
 using Hand.Fendevio;
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.DenshiMaster2;
+using Hand.Fendevio.Athena.DenshiMaster2;
 
 namespace Hand.Fendevio.Shotoku23
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using Infragistics.Win.UltraWinTabControl;
 using Hand.Fendevio.Lambda;
 namespace Hand.Fendevio.Shotoku23
 {

@@ -1,0 +1,69 @@
+namespace Tests
+{
+    using System.IO;
+    using Hand.Fendevio.Athena.DenshiMaster2;
+    using Xunit;
+
+    /// <summary>Tests that set MasterFileLibrary.MasterFilePath share this collection, so they do not run at once.</summary>
+    [Collection("MasterFile")]
+    public class DenshiMaster2Tests
+    {
+        private const string MasterXml =
+            "<?xml version=\"1.0\" standalone=\"yes\"?>\n" +
+            "<MasterDB xmlns=\"http://tempuri.org/MasterDB.xsd\">\n" +
+            "  <VERSION_TABLE><MASTER>2011.12.01</MASTER><TM_ORG1>2011-12-01T00:00:00+09:00</TM_ORG1></VERSION_TABLE>\n" +
+            "  <TM_ORG1><ORG1_CD>131016</ORG1_CD><SDATE>20000401</SDATE><ORG1_NAME>千代田区</ORG1_NAME></TM_ORG1>\n" +
+            "  <TM_ORG1><ORG1_CD>271004</ORG1_CD><SDATE>20000401</SDATE><ORG1_NAME>大阪市</ORG1_NAME></TM_ORG1>\n" +
+            "</MasterDB>\n";
+
+        /// <summary>Runs the check against a Master.xml holding the given text (null: no file).</summary>
+        private static void WithMasterFile(string content, System.Action check)
+        {
+            string saved = MasterFileLibrary.MasterFilePath;
+            string dir = Path.Combine(Path.GetTempPath(), "DenshiMaster2Tests_" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                MasterFileLibrary.MasterFilePath = Path.Combine(dir, "Master.xml");
+                if (content != null)
+                {
+                    File.WriteAllText(MasterFileLibrary.MasterFilePath, content);
+                }
+                check();
+            }
+            finally
+            {
+                MasterFileLibrary.MasterFilePath = saved;
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void MasterFile_CityCodesAndVersion()
+        {
+            Assert.Equal("1.0.2.0", VersionClass.GetVersion());
+            WithMasterFile(MasterXml, () =>
+            {
+                MasterFileLibrary master = new MasterFileLibrary();
+                Assert.True(master.IsExistCityCode("131016"));
+                Assert.True(master.IsExistCityCode("271004"));
+                Assert.False(master.IsExistCityCode("999999"));
+                Assert.Equal("2011.12.01", MasterFileLibrary.GetMasterFileVersion());
+            });
+        }
+
+        [Fact]
+        public void EmptyOrMissingMasterFile_MeansNoMaster()
+        {
+            // CheckCityCodeAndName: "false:マスター媒体なし" — with no master no code is found.
+            foreach (string content in new[] { "", null })
+            {
+                WithMasterFile(content, () =>
+                {
+                    Assert.False(new MasterFileLibrary().IsExistCityCode("131016"));
+                    Assert.Equal("", MasterFileLibrary.GetMasterFileVersion());
+                });
+            }
+        }
+    }
+}

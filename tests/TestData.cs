@@ -1,0 +1,35 @@
+using System.IO;
+using System.Text;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Shotoku23;
+
+namespace Tests
+{
+    /// <summary>A DataManager joined the way FormMain's constructor and FormMain_Load join it.</summary>
+    public static class TestData
+    {
+        public static DataManager NewData()
+        {
+            DataManager D = new DataManager();
+            D.Product = ProductType.Shotoku23;
+            D.Edition = 2011;
+            D.Ban = "23";
+            D.Version = "1.1";
+            D.calculateAllExecute = new DataManager.CalculateAllExecute(CalculateMain.AllExecute);
+            D.calculatePartExecute = new DataManager.CalculatePartExecute(CalculateMain.ZeirishiCalcExecute);
+            D.afterLoadProc = new DataManager.AfterLoadProc(ConvertMain.Open);
+            D.T.ReadXmlSchema(Resource("Shotoku2011.xsd"));
+            D.DBChangeEventEntry();
+            MainMenuDataSet menu = new MainMenuDataSet();
+            menu.ReadXml(Resource("MenuData.xml"));
+            D.T.Tables.Add(menu.Tables["MainMenu"].Copy());
+            return D;
+        }
+
+        public static StreamReader Resource(string name)
+        {
+            Stream stream = typeof(CalculateMain).Assembly.GetManifestResourceStream("Hand.Fendevio.Shotoku23." + name);
+            return new StreamReader(stream, Encoding.UTF8);
+        }
+    }
+}
