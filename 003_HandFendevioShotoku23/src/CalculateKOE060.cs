@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Shotoku23
             }
             catch (Exception e)
             {
-                throw new LambdaException("KOE070 Calc Error", e);
+                throw new LambdaException("KOE060 Calc Error", e);
             }
         }
 
