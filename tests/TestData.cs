@@ -2,6 +2,10 @@ using System.IO;
 using System.Text;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Shotoku23;
+using Xunit;
+
+// The tests open windows, print and share the settings files: they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {

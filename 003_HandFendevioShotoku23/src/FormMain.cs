@@ -8,9 +8,6 @@ using System.Data;
 using System.IO;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTree;
-using Infragistics.Win.UltraWinTabControl;
-using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinToolTip;
 using Hand.Fendevio.Lambda;
@@ -886,6 +883,7 @@ namespace Hand.Fendevio.Shotoku23
                     case "申告書印刷":
                     case "A3印刷":
                     case "A4印刷":
+                    case "青色決算書印刷":
                     case "収支内訳書印刷":
                     case "住宅借入金計算書印刷":
                         //二重起動をさせないため判定
@@ -907,7 +905,7 @@ namespace Hand.Fendevio.Shotoku23
 
                             PrintShotoku p1 = new PrintShotoku(_dataManager);
                             p1.MainForm = this;
-                            // The pressed tool's key (申告書印刷, A3印刷, A4印刷, 収支内訳書印刷 or 住宅借入金計算書印刷) is
+                            // The pressed tool's key (申告書印刷, A3印刷, A4印刷, 青色決算書印刷, 収支内訳書印刷 or 住宅借入金計算書印刷) is
                             // passed on unchanged as the print type.
                             p1.OCR(e.Tool.Key);
                         }

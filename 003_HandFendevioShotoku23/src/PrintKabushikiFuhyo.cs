@@ -122,8 +122,8 @@ namespace Hand.Fendevio.Shotoku23 {
                 }
                 if( outrec_.FieldName._データ種類 ==  DataKind.データ ) {
                     // The last visible row becomes "detail sheet total". Columns C2 and C3 sum
-                    // every row whose VIEWIDX is greater than RowJiyou-1, which assumes VIEWIDX
-                    // counts from 0 in display order.
+                    // every row whose VIEWIDX is greater than RowJiyou-1; VIEWIDX counts from 1
+                    // in display order, so the sum starts at the row this total replaces.
                     if( IsJiyou && recno_ == RowJiyou - 1 ) {
                         switch( outrec_.FieldName.Column ) {
                             case "C1":

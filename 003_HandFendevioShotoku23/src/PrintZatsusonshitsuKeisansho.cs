@@ -1,5 +1,4 @@
 using Hand.Fendevio.Lambda;
-using Hand.Fendevio.Lambda.Common;
 using Hand.Fendevio.Lambda.Print;
 
 namespace Hand.Fendevio.Shotoku23

@@ -1,6 +1,5 @@
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Lambda.Print;
-using Hand.Fendevio.FendevioCS.WIN;
 using System;
 using System.Data;
 using System.Drawing;

@@ -8,6 +8,7 @@ namespace Hand.Fendevio.Lambda
     /// DataManager の1項目です。
     /// 固定項目（FFFFFF_T_a_b_c）はテーブル FFFFFF の1行目、明細項目（FFFFFF_D_n_Ck）はテーブル FFFFFF+n の
     /// 指定行、作業用項目（X_…）はテーブル X の1行目の、項目名の列に入ります。
+    /// T にない項目は空として読め、書き込むと LambdaException になります。
     /// </summary>
     public class DataItem
     {
@@ -95,13 +96,17 @@ namespace Hand.Fendevio.Lambda
         {
             get
             {
-                DataRow row = _row ?? (_table.Rows.Count > 0 ? _table.Rows[0] : null);
+                DataRow row = _row ?? (_table != null && _table.Rows.Count > 0 ? _table.Rows[0] : null);
                 return row == null ? null : row[_column];
             }
         }
 
         private void Write(string text_)
         {
+            if (_table == null)
+            {
+                throw new LambdaException("項目がありません：" + _field);
+            }
             DataRow row = _row;
             if (row == null)
             {

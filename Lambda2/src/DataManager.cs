@@ -102,7 +102,7 @@ namespace Hand.Fendevio.Lambda
             DataTable table = T.Tables[tableName];
             if (table == null || !table.Columns.Contains(column))
             {
-                throw new LambdaException("項目がありません：" + field_);
+                return new DataItem(this, field_, null, column, null);
             }
             if (row_ == null && column != field_ && table.Rows.Count > 0)
             {
@@ -140,7 +140,7 @@ namespace Hand.Fendevio.Lambda
             return false;
         }
 
-        /// <summary>テーブルの行数が指定数に満たない時、空の行を追加します</summary>
+        /// <summary>テーブルの行数が指定数に満たない時、空の行を追加します（VIEWIDX は1から）</summary>
         public void CreateInitDBRows(string table_, int rowCount_)
         {
             DataTable table = T.Tables[table_];
@@ -153,7 +153,7 @@ namespace Hand.Fendevio.Lambda
                     DataRow row = table.NewRow();
                     if (table.Columns.Contains("VIEWIDX"))
                     {
-                        row["VIEWIDX"] = table.Rows.Count;
+                        row["VIEWIDX"] = table.Rows.Count + 1;
                     }
                     table.Rows.Add(row);
                 }
@@ -245,7 +245,7 @@ namespace Hand.Fendevio.Lambda
             {
                 return GetRowAttribute(row_, column_);
             }
-            DataRow attr = AttrTable().Rows.Find(field_);
+            DataRow attr = T.Tables.Contains("ATTR") ? AttrTable().Rows.Find(field_) : null;
             return attr == null ? FieldAttribute.NumberEdit : (FieldAttribute)(int)attr["A"];
         }
 

@@ -92,7 +92,7 @@ namespace Hand.Fendevio.Lambda
                 form.ClientSize = new Size(420, 170);
                 TextBox text = new TextBox { Multiline = true, ReadOnly = true, BorderStyle = BorderStyle.None, Text = (main_ + "\r\n\r\n" + detail_).Trim(), Location = new Point(12, 12), Size = new Size(396, 110), ScrollBars = ScrollBars.Vertical };
                 form.Controls.Add(text);
-                string pressed = cancel_ ?? buttons_[buttons_.Count - 1].ID;
+                string pressed = string.IsNullOrEmpty(cancel_) ? buttons_[buttons_.Count - 1].ID : cancel_;
                 int x = form.ClientSize.Width - 12;
                 for (int i = buttons_.Count - 1; i >= 0; i--)
                 {
@@ -102,7 +102,7 @@ namespace Hand.Fendevio.Lambda
                     button.Location = new Point(x, 132);
                     button.Click += (s, e) => { pressed = definition.ID; form.Close(); };
                     form.Controls.Add(button);
-                    if (definition.ID == accept_ || (accept_ == null && i == 0))
+                    if (definition.ID == accept_ || (string.IsNullOrEmpty(accept_) && i == 0))
                     {
                         form.AcceptButton = button;
                     }

@@ -14,9 +14,6 @@ namespace Hand.Fendevio.Lambda
         /// <summary>データファイルの拡張子</summary>
         public const string Extension = ".lmd";
 
-        /// <summary>ファイルを選ぶダイアログのフィルター</summary>
-        public const string FileFilter = "魔法陣データ (*" + Extension + ")|*" + Extension;
-
         /// <summary>ファイルの版などを記録するテーブルの名前</summary>
         public const string HeaderTable = "HEADER";
 

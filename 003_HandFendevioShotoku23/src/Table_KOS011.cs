@@ -1,0 +1,17 @@
+using Hand.Fendevio.Lambda;
+
+namespace Hand.Fendevio.Shotoku23
+{
+    /// <summary>
+    /// 被災減免額の計算書（その１）の入力画面
+    /// </summary>
+    public class Table_KOS011 : FormMDIBase
+    {
+        /// <summary>データを設定し、項目を並べます</summary>
+        public Table_KOS011(DataManager D_)
+        {
+            D = D_;
+            LayoutFields();
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Hand.Fendevio.Lambda
+{
+    /// <summary>
+    /// データを開く画面です。データフォルダの通常のデータを一覧から選びます。
+    /// </summary>
+    public class FormOpen : FormOpenBase
+    {
+        public FormOpen()
+        {
+            Text = "データを開く";
+        }
+    }
+}

@@ -1,0 +1,177 @@
+using System;
+using System.IO;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Shotoku23;
+using Infragistics.Win.UltraWinTree;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The main window as a user drives it: menu items, the form tree and the dialogs they open.</summary>
+    [Collection("CommonConfig")]
+    public class MainTests : IDisposable
+    {
+        private readonly FormMain form;
+
+        public MainTests()
+        {
+            ConfigManager.GetInstance().Setting.IsStartPageShow = false;
+            form = new FormMain();
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form child in form.MdiChildren)
+            {
+                ((FormMDIBase)child).D.Modified = false;
+            }
+            form.Dispose();
+        }
+
+        private ToolStripMenuItem Item(string key)
+        {
+            return Items(form.MainMenuStrip.Items).First(i => i.Name == key);
+        }
+
+        private static System.Collections.Generic.IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items)
+        {
+            foreach (ToolStripMenuItem item in items.OfType<ToolStripMenuItem>())
+            {
+                yield return item;
+                foreach (ToolStripMenuItem child in Items(item.DropDownItems))
+                {
+                    yield return child;
+                }
+            }
+        }
+
+        private void Click(string key)
+        {
+            Item(key).PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>Runs answer on the next modal form of type T that opens while action runs.</summary>
+        private static void Answer<T>(Action action, Action<T> answer) where T : Form
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        [Fact]
+        public void LoadBuildsTheMenuGroupsAndNewDataOpensKihon()
+        {
+            Assert.Equal("(&2)申告書", Item("申告書").Text);
+            Assert.False(Item("申告書").Enabled);
+            Assert.True(Item("KOA011_SINKOKU").Available);
+
+            Click("新規作成");
+
+            Assert.IsType<Table_KKIHON>(form.ActiveMdiChild);
+            Assert.Equal("KKIHON_KIHON", form.ActiveMdiChild.Name);
+            Assert.True(Item("申告書").Enabled);
+            Assert.Equal("申告の種類：一般B", Item("申告の種類").Text);
+        }
+
+        [Fact]
+        public void ATreeNodeOrAMenuItemOpensItsScreen()
+        {
+            Click("新規作成");
+            TreeView tree = AllControls(form).OfType<UltraTree>().Single();
+            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "申告書").Nodes.Cast<TreeNode>().Single(n => n.Text == Item("KOA024_SINKOKU").Text);
+            Point center = new Point(node.Bounds.X + node.Bounds.Width / 2, node.Bounds.Y + node.Bounds.Height / 2);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, center.X, center.Y) });
+            Assert.Equal("KOA024_SINKOKU", form.ActiveMdiChild.Name);
+
+            Click("KOA012_SINKOKU");
+            Assert.IsType<Table_KOA012>(form.ActiveMdiChild);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandchild in AllControls(child))
+                {
+                    yield return grandchild;
+                }
+            }
+        }
+
+        [Fact]
+        public void SaveAsksForANameAndOpenReadsTheFileBack()
+        {
+            string name = "MainTests" + Guid.NewGuid().ToString("N");
+            string path = new LambdaStorage().GetFullPath(name);
+            try
+            {
+                Click("新規作成");
+                DataManager D = ((FormMDIBase)form.ActiveMdiChild).D;
+                D["X_NOZEISHANM"].S = "山田太郎";
+                Answer<DialogPropertyEdit>(() => Click("上書き"), dialog =>
+                {
+                    dialog.FileName = name;
+                    Find<Button>(dialog, "buttonOK").PerformClick();
+                });
+                Assert.True(File.Exists(path));
+                Assert.False(D.Modified);
+
+                Click("新規作成");
+                Assert.Equal("", D["X_NOZEISHANM"].S);
+                Answer<FormOpen>(() => Click("開く"), dialog =>
+                {
+                    ListView list = Find<ListView>(dialog, "listViewData");
+                    list.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+                    Find<Button>(dialog, "buttonOK").PerformClick();
+                });
+                Assert.Equal(path, D.FilePath);
+                Assert.Equal("山田太郎", D["X_NOZEISHANM"].S);
+                Assert.Equal("KKIHON_KIHON", form.ActiveMdiChild.Name);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void AFormShownThroughTheMenuSettingReachesTheMenu()
+        {
+            Click("新規作成");
+            Assert.DoesNotContain(Items(form.MainMenuStrip.Items), i => i.Name == "KOB060_KEISAN");
+
+            Answer<FormMenuEdit>(() => Click("帳票メニューの設定"), dialog =>
+            {
+                Find<MenuEditPanel>(dialog, "menuEditPanelKEISAN").SetVisible(0, true);
+                Find<Button>(dialog, "buttonOK").PerformClick();
+            });
+
+            Assert.True(Item("KOB060_KEISAN").Available);
+            Assert.True(((FormMDIBase)form.ActiveMdiChild).D.Modified);
+        }
+    }
+}
