@@ -435,6 +435,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 {
                     this.menuStrip = new MenuStrip();
                     this.menuStrip.Dock = DockStyle.Top;
+                    this.menuStrip.LayoutStyle = ToolStripLayoutStyle.Flow;
                     this.menuStrip.ShowItemToolTips = true;
                     this.menuStrip.Visible = this.visible;
                 }
