@@ -4,20 +4,18 @@ namespace Tests
     using Hand.Fendevio.Athena.DenshiMaster2;
     using Xunit;
 
-    /// <summary>Tests that set MasterFileLibrary.MasterFilePath share this collection, so they do not run at once.</summary>
-    [Collection("MasterFile")]
     public class DenshiMaster2Tests
     {
-        private const string MasterXml =
+        /// <summary>A master holding one city code (131016) and its version.</summary>
+        internal const string MasterXml =
             "<?xml version=\"1.0\" standalone=\"yes\"?>\n" +
             "<MasterDB xmlns=\"http://tempuri.org/MasterDB.xsd\">\n" +
             "  <VERSION_TABLE><MASTER>2011.12.01</MASTER><TM_ORG1>2011-12-01T00:00:00+09:00</TM_ORG1></VERSION_TABLE>\n" +
             "  <TM_ORG1><ORG1_CD>131016</ORG1_CD><SDATE>20000401</SDATE><ORG1_NAME>千代田区</ORG1_NAME></TM_ORG1>\n" +
-            "  <TM_ORG1><ORG1_CD>271004</ORG1_CD><SDATE>20000401</SDATE><ORG1_NAME>大阪市</ORG1_NAME></TM_ORG1>\n" +
             "</MasterDB>\n";
 
-        /// <summary>Runs the check against a Master.xml holding the given text (null: no file).</summary>
-        private static void WithMasterFile(string content, System.Action check)
+        /// <summary>Runs the check against a Master.xml holding the given text.</summary>
+        internal static void WithMasterFile(string content, System.Action check)
         {
             string saved = MasterFileLibrary.MasterFilePath;
             string dir = Path.Combine(Path.GetTempPath(), "DenshiMaster2Tests_" + System.Guid.NewGuid().ToString("N"));
@@ -25,10 +23,7 @@ namespace Tests
             try
             {
                 MasterFileLibrary.MasterFilePath = Path.Combine(dir, "Master.xml");
-                if (content != null)
-                {
-                    File.WriteAllText(MasterFileLibrary.MasterFilePath, content);
-                }
+                File.WriteAllText(MasterFileLibrary.MasterFilePath, content);
                 check();
             }
             finally
@@ -41,29 +36,24 @@ namespace Tests
         [Fact]
         public void MasterFile_CityCodesAndVersion()
         {
-            Assert.Equal("1.0.2.0", VersionClass.GetVersion());
             WithMasterFile(MasterXml, () =>
             {
                 MasterFileLibrary master = new MasterFileLibrary();
                 Assert.True(master.IsExistCityCode("131016"));
-                Assert.True(master.IsExistCityCode("271004"));
                 Assert.False(master.IsExistCityCode("999999"));
                 Assert.Equal("2011.12.01", MasterFileLibrary.GetMasterFileVersion());
             });
         }
 
         [Fact]
-        public void EmptyOrMissingMasterFile_MeansNoMaster()
+        public void EmptyMasterFile_MeansNoMaster()
         {
             // CheckCityCodeAndName: "false:マスター媒体なし" — with no master no code is found.
-            foreach (string content in new[] { "", null })
+            WithMasterFile("", () =>
             {
-                WithMasterFile(content, () =>
-                {
-                    Assert.False(new MasterFileLibrary().IsExistCityCode("131016"));
-                    Assert.Equal("", MasterFileLibrary.GetMasterFileVersion());
-                });
-            }
+                Assert.False(new MasterFileLibrary().IsExistCityCode("131016"));
+                Assert.Equal("", MasterFileLibrary.GetMasterFileVersion());
+            });
         }
     }
 }

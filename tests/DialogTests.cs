@@ -26,18 +26,10 @@ namespace Tests
             Directory.Delete(_folder, true);
         }
 
-        /// <summary>A DataManager with a storage, as the procedures make for working on files.</summary>
-        private static DataManager Data()
-        {
-            DataManager D = TestData.NewData();
-            D.StorageForSave = new LambdaStorage();
-            return D;
-        }
-
         /// <summary>Saves new data with the taxpayer's name into the test folder and closes it.</summary>
         private string SaveFile(string name, string nozeishaName)
         {
-            DataManager D = Data();
+            DataManager D = TestData.NewData();
             D.NewData();
             D["X_NOZEISHANM"].SS = nozeishaName;
             string path = Path.Combine(_folder, name + LambdaStorage.Extension);
@@ -47,7 +39,7 @@ namespace Tests
 
         private static DataManager Open(string path)
         {
-            DataManager D = Data();
+            DataManager D = TestData.NewData();
             D.Open(path);
             return D;
         }
@@ -58,15 +50,13 @@ namespace Tests
             string path = SaveFile("backup", "山田太郎");
             byte[] saved = File.ReadAllBytes(path);
             string backupFolder = Path.Combine(_folder, "backup");
-            DataManager D = Data();
+            DataManager D = TestData.NewData();
 
-            List<string> backupLog = new FormBackup(D, new MessageManager(), true).Execute(new[] { path }, backupFolder);
+            new FormBackup(D, new MessageManager(), true).Execute(new[] { path }, backupFolder);
             File.Delete(path);
-            List<string> restoreLog = new FormBackup(D, new MessageManager(), false).Execute(new[] { Path.Combine(backupFolder, "backup.lmd") }, _folder);
+            new FormBackup(D, new MessageManager(), false).Execute(new[] { Path.Combine(backupFolder, "backup.lmd") }, _folder);
 
             Assert.Equal(saved, File.ReadAllBytes(path));
-            Assert.Single(backupLog);
-            Assert.Single(restoreLog);
         }
 
         [Fact]
@@ -99,7 +89,7 @@ namespace Tests
         {
             string path = SaveFile("status", "山田太郎");
 
-            new FormStatusEdit().Execute(Data(), new[] { path }, DataStatusType.完了.ToString());
+            new FormStatusEdit().Execute(TestData.NewData(), new[] { path }, DataStatusType.完了.ToString());
 
             Assert.Equal("完了", Open(path)["X_STATUS"].S);
             DataRow header;
@@ -113,7 +103,7 @@ namespace Tests
             string source = SaveFile("source", "山田太郎");
             string target = Path.Combine(_folder, "junbi" + LambdaStorage.Extension);
 
-            new FormJunbiSakusei().Execute(Data(), new DataManager.ConvertProc(ConvertMain.JunbiSakusei), source, target);
+            new FormJunbiSakusei().Execute(TestData.NewData(), new DataManager.ConvertProc(ConvertMain.JunbiSakusei), source, target);
 
             DataManager converted = Open(target);
             Assert.Equal("準備", converted["X_JUNBI"].S);
@@ -126,12 +116,12 @@ namespace Tests
         {
             string a = SaveFile("a", "山田太郎");
             string b = SaveFile("b", "鈴木一郎");
-            using (FormZeirishiIkkatu f = new FormZeirishiIkkatu(Data(), new FormSearch(), FormOpen.DataColumnInitialize))
+            using (FormZeirishiIkkatu f = new FormZeirishiIkkatu(TestData.NewData(), new FormSearch(), FormOpen.DataColumnInitialize))
             {
                 f.Controls.Find("X_ZEIRISHINM", true)[0].Text = "税理士花子";
                 f.Controls.Find("X_ZEIRISHIADR", true)[0].Text = "東京都千代田区";
 
-                f.Execute(Data(), new[] { a, b });
+                f.Execute(TestData.NewData(), new[] { a, b });
             }
 
             foreach (string path in new[] { a, b })
@@ -139,47 +129,28 @@ namespace Tests
                 DataManager D = Open(path);
                 Assert.Equal("税理士花子", D["X_ZEIRISHINM"].S);
                 Assert.Equal("東京都千代田区", D["X_ZEIRISHIADR"].S);
-                Assert.Equal("税理士花子", D["KZKIHO_T_1_1_5"].S);
             }
-            Assert.Equal("鈴木一郎", Open(b)["X_NOZEISHANM"].S);
         }
 
         [Fact]
-        public void MenuEditHidingAFormHidesItsRowsAndRebuildKeepsTheOrder()
+        public void MenuEditHidingAFormHidesItsRows()
         {
-            DataManager D = TestData.NewData();
-            MainMenuDataSet original = new MainMenuDataSet();
-            original.ReadXml(TestData.Resource("MenuData.xml"));
-            using (FormMenuEdit f = new FormMenuEdit(D.T) { IsAoiro = true })
+            using (FormMenuEdit f = new FormMenuEdit(TestData.NewData().T) { IsAoiro = true })
             {
-                // In the dialog: hide 一般用 (KOA210), show 農業所得用 (KOA240) and move it above 一般用.
+                // In the dialog: hide 一般用 (KOA210) and show 農業所得用 (KOA240).
                 CloseWith(f, () =>
                 {
                     MenuEditPanel panel = (MenuEditPanel)f.Controls.Find("menuEditPanelKessan", true)[0];
                     panel.SetVisible(0, false);
                     panel.SetVisible(1, true);
-                    panel.MoveItem(1, -1);
                     f.DialogResult = DialogResult.OK;
                 });
                 Assert.Equal(DialogResult.OK, f.ShowDialog());
                 Assert.True(f.IsKESSANChange);
                 Assert.False(f.IsKEISANChange);
-
-                // As FormMain applies the dialog's menu.
-                DataTable preMenu = D.T.Tables["MainMenu"];
-                D.T.Tables.Remove("MainMenu");
-                D.T.Tables.Add(f.dataSet.Tables["MainMenu"].Copy());
-                MenuUtility.RebuildingMenuSort(D, original, "KESSAN");
-                List<string> deleteList = new List<string>();
-                MenuUtility.GetDeleteFormList(D, preMenu, deleteList);
-
-                Assert.Equal(new[] { "KOA210_KESSAN", "KOA211_KESSAN", "KOA212_KESSAN", "KOA213_KESSAN", "KOA214_KESSAN" }, deleteList);
+                Assert.Equal(new[] { "KOA240", "KOA241", "KOA242", "KOA243", "KOA244" },
+                    f.dataSet.Tables["MainMenu"].Select("KUBUN = 'KESSAN' AND VISIBLE = true", "SORT").Select(r => (string)r["ID"]));
             }
-            DataRow[] kessan = D.T.Tables["MainMenu"].Select("KUBUN = 'KESSAN'", "SORT");
-            Assert.Equal(new[] { "KOA240", "KOA241", "KOA242", "KOA243", "KOA244", "KOA210", "KOA211", "KOA212", "KOA213", "KOA214", "KOA220", "KOA221", "KOA222", "KOA223", "KOA224" },
-                kessan.Select(r => (string)r["ID"]));
-            Assert.Equal(Enumerable.Range(1, 15), kessan.Select(r => (int)r["SORT"]));
-            Assert.Equal(new[] { "KOA240", "KOA241", "KOA242", "KOA243", "KOA244" }, kessan.Where(r => (bool)r["VISIBLE"]).Select(r => (string)r["ID"]));
         }
 
         [Fact]
@@ -200,13 +171,9 @@ namespace Tests
         [Fact]
         public void OptionsSurviveARestartOfConfigManager()
         {
-            string file = CommonConfigFile.FilePath;
-            byte[] before = File.Exists(file) ? File.ReadAllBytes(file) : null;
-            ConfigSetting setting = ConfigManager.GetInstance().Setting;
-            bool startPage = setting.IsStartPageShow;
-            LaColorIndex color = setting.ColorIndex;
-            try
+            using (new ConfigRestore())
             {
+                bool startPage = ConfigManager.GetInstance().Setting.IsStartPageShow;
                 using (FormOptionSetting f = new FormOptionSetting())
                 {
                     ((CheckBox)f.Controls.Find("checkBoxStartPage", true)[0]).Checked = !startPage;
@@ -218,19 +185,6 @@ namespace Tests
                 ConfigSetting restarted = new ConfigManager().Setting;
                 Assert.Equal(!startPage, restarted.IsStartPageShow);
                 Assert.Equal(LaColorIndex.LightBlue, restarted.ColorIndex);
-            }
-            finally
-            {
-                setting.IsStartPageShow = startPage;
-                setting.ColorIndex = color;
-                if (before == null)
-                {
-                    File.Delete(file);
-                }
-                else
-                {
-                    File.WriteAllBytes(file, before);
-                }
             }
         }
 

@@ -1,9 +1,11 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Hand.Fendevio.Lambda;
 using Hand.Fendevio.Shotoku23;
 using Infragistics.Win.UltraWinTree;
@@ -12,9 +14,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>The main window as a user drives it: menu items, the form tree and the dialogs they open.</summary>
-    [Collection("CommonConfig")]
     public class MainTests : IDisposable
     {
+        private readonly ConfigRestore config = new ConfigRestore();
         private readonly FormMain form;
 
         public MainTests()
@@ -32,6 +34,7 @@ namespace Tests
                 ((FormMDIBase)child).D.Modified = false;
             }
             form.Dispose();
+            config.Dispose();
         }
 
         private ToolStripMenuItem Item(string key)
@@ -80,34 +83,9 @@ namespace Tests
             return (T)parent.Controls.Find(name, true)[0];
         }
 
-        [Fact]
-        public void LoadBuildsTheMenuGroupsAndNewDataOpensKihon()
+        private UltraTree Tree()
         {
-            Assert.Equal("(&2)申告書", Item("申告書").Text);
-            Assert.False(Item("申告書").Enabled);
-            Assert.True(Item("KOA011_SINKOKU").Available);
-
-            Click("新規作成");
-
-            Assert.IsType<Table_KKIHON>(form.ActiveMdiChild);
-            Assert.Equal("KKIHON_KIHON", form.ActiveMdiChild.Name);
-            Assert.True(Item("申告書").Enabled);
-            Assert.Equal("申告の種類：一般B", Item("申告の種類").Text);
-        }
-
-        [Fact]
-        public void ATreeNodeOrAMenuItemOpensItsScreen()
-        {
-            Click("新規作成");
-            TreeView tree = AllControls(form).OfType<UltraTree>().Single();
-            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "申告書").Nodes.Cast<TreeNode>().Single(n => n.Text == Item("KOA024_SINKOKU").Text);
-            Point center = new Point(node.Bounds.X + node.Bounds.Width / 2, node.Bounds.Y + node.Bounds.Height / 2);
-            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, center.X, center.Y) });
-            Assert.Equal("KOA024_SINKOKU", form.ActiveMdiChild.Name);
-
-            Click("KOA012_SINKOKU");
-            Assert.IsType<Table_KOA012>(form.ActiveMdiChild);
+            return AllControls(form).OfType<UltraTree>().Single();
         }
 
         private static System.Collections.Generic.IEnumerable<Control> AllControls(Control parent)
@@ -120,6 +98,46 @@ namespace Tests
                     yield return grandchild;
                 }
             }
+        }
+
+        [Fact]
+        public void LoadBuildsTheTreeGroupsAndNewDataOpensKihonWithTheAccountantMaster()
+        {
+            CommonConfigFile.Write(new XElement("ZeirishiMaster", new XElement("X_ZEIRISHINM", "税理士花子")));
+
+            Click("新規作成");
+
+            Assert.Equal(new[] { "基本情報", "申告書", "青色決算書", "計算書・明細書", "電子申告", "納付額管理表" },
+                ((TreeView)Tree()).Nodes.Cast<TreeNode>().Select(n => n.Text));
+            Assert.IsType<Table_KKIHON>(form.ActiveMdiChild);
+            DataManager D = ((FormMDIBase)form.ActiveMdiChild).D;
+            Assert.NotEmpty(D.T.Tables["MainMenu"].Rows);
+            Assert.Equal("税理士花子", D["X_ZEIRISHINM"].S);
+        }
+
+        [Fact]
+        public void AKindOfReturnTypedOnKihonRebuildsTheReturnMenu()
+        {
+            Click("新規作成");
+            Assert.False(Item("KOA011_SINKOKU").Available);
+
+            ScreenTests.Type(ScreenTests.Cell(form.ActiveMdiChild, "X_KKIHON_T_1_22_1", 0), "0", Keys.Tab);
+
+            Assert.True(Item("KOA011_SINKOKU").Available);
+            Assert.False(Item("KOA021_SINKOKU").Available);
+            Assert.Equal("申告の種類：一般A", Item("申告の種類").Text);
+        }
+
+        [Fact]
+        public void ATreeNodeOpensItsScreen()
+        {
+            Click("新規作成");
+            TreeView tree = Tree();
+            TreeNode node = tree.Nodes.Cast<TreeNode>().Single(n => n.Text == "申告書").Nodes.Cast<TreeNode>().Single(n => n.Text == Item("KOA024_SINKOKU").Text);
+            Point center = new Point(node.Bounds.X + node.Bounds.Width / 2, node.Bounds.Y + node.Bounds.Height / 2);
+            typeof(TreeView).GetMethod("OnNodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(node, MouseButtons.Left, 1, center.X, center.Y) });
+            Assert.Equal("KOA024_SINKOKU", form.ActiveMdiChild.Name);
         }
 
         [Fact]
@@ -159,19 +177,27 @@ namespace Tests
         }
 
         [Fact]
-        public void AFormShownThroughTheMenuSettingReachesTheMenu()
+        public void AFormShownThroughTheMenuSettingReachesTheMenuInItsRebuiltOrder()
         {
             Click("新規作成");
             Assert.DoesNotContain(Items(form.MainMenuStrip.Items), i => i.Name == "KOB060_KEISAN");
 
             Answer<FormMenuEdit>(() => Click("帳票メニューの設定"), dialog =>
             {
-                Find<MenuEditPanel>(dialog, "menuEditPanelKEISAN").SetVisible(0, true);
+                MenuEditPanel panel = Find<MenuEditPanel>(dialog, "menuEditPanelKEISAN");
+                panel.SetVisible(0, true);
+                panel.MoveItem(5, -1);  // 株式等（KOC080）を住宅借入金等（KOB130）の上へ
                 Find<Button>(dialog, "buttonOK").PerformClick();
             });
 
             Assert.True(Item("KOB060_KEISAN").Available);
-            Assert.True(((FormMDIBase)form.ActiveMdiChild).D.Modified);
+            DataManager D = ((FormMDIBase)form.ActiveMdiChild).D;
+            Assert.True(D.Modified);
+            // RebuildingMenuSort: each moved form keeps its child forms right after it and SORT runs 1..n.
+            DataRow[] keisan = D.T.Tables["MainMenu"].Select("KUBUN = 'KEISAN'", "SORT");
+            Assert.Equal(new[] { "KOB060", "KOB560", "KOB050", "KOB010", "KOC080", "KOC081", "KOC082", "KOB130", "KOB131", "KOB133", "KOB132", "KOC110" },
+                keisan.Take(12).Select(r => (string)r["ID"]));
+            Assert.Equal(Enumerable.Range(1, keisan.Length), keisan.Select(r => (int)r["SORT"]));
         }
     }
 }

@@ -1,6 +1,8 @@
+using System;
 using System.IO;
 using System.Text;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Shotoku23;
 using Xunit;
 
@@ -22,6 +24,9 @@ namespace Tests
             D.calculateAllExecute = new DataManager.CalculateAllExecute(CalculateMain.AllExecute);
             D.calculatePartExecute = new DataManager.CalculatePartExecute(CalculateMain.ZeirishiCalcExecute);
             D.afterLoadProc = new DataManager.AfterLoadProc(ConvertMain.Open);
+            D.StorageForSave = new LambdaStorage();
+            D.StorageForLoad = D.StorageForSave;
+            D.MessageManKobetu = new MessageManager();
             D.T.ReadXmlSchema(Resource("Shotoku2011.xsd"));
             D.DBChangeEventEntry();
             MainMenuDataSet menu = new MainMenuDataSet();
@@ -34,6 +39,28 @@ namespace Tests
         {
             Stream stream = typeof(CalculateMain).Assembly.GetManifestResourceStream("Hand.Fendevio.Shotoku23." + name);
             return new StreamReader(stream, Encoding.UTF8);
+        }
+    }
+
+    /// <summary>Puts back the common settings file (CommonConfig.setting) byte for byte and the options ConfigManager holds.</summary>
+    public sealed class ConfigRestore : IDisposable
+    {
+        private readonly byte[] _file = File.Exists(CommonConfigFile.FilePath) ? File.ReadAllBytes(CommonConfigFile.FilePath) : null;
+        private readonly bool _startPage = ConfigManager.GetInstance().Setting.IsStartPageShow;
+        private readonly LaColorIndex _color = ConfigManager.GetInstance().Setting.ColorIndex;
+
+        public void Dispose()
+        {
+            ConfigManager.GetInstance().Setting.IsStartPageShow = _startPage;
+            ConfigManager.GetInstance().Setting.ColorIndex = _color;
+            if (_file == null)
+            {
+                File.Delete(CommonConfigFile.FilePath);
+            }
+            else
+            {
+                File.WriteAllBytes(CommonConfigFile.FilePath, _file);
+            }
         }
     }
 }

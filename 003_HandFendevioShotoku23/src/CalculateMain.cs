@@ -61,11 +61,11 @@ namespace Hand.Fendevio.Shotoku23
             { "KZKIHO_T_1_1_5", "X_ZEIRISHINM" },
         };
 
-        private readonly DataManager _d;
-
+        /// <summary>
+        /// FormMain が作ります（計算は static で、データは引数で受け取ります）。
+        /// </summary>
         public CalculateMain(DataManager D_)
         {
-            _d = D_;
         }
 
         /// <summary>

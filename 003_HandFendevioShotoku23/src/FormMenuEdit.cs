@@ -13,7 +13,6 @@ namespace Hand.Fendevio.Shotoku23
     public class FormMenuEdit : Form
     {
         private readonly TabControl _tab;
-        private readonly Button _buttonOK;
         private readonly MenuEditPanel _panelKessan;
         private readonly MenuEditPanel _panelKeisan;
         private readonly MenuEditPanel _panelDenshi;
@@ -39,11 +38,11 @@ namespace Hand.Fendevio.Shotoku23
             _panelDenshi = AddPanel("menuEditPanelDENSHI", "電子申告");
             Controls.Add(_tab);
 
-            _buttonOK = new Button { Name = "buttonOK", Text = "OK", DialogResult = DialogResult.OK, Size = new Size(88, 26), Location = new Point(226, 402) };
+            Button ok = new Button { Name = "buttonOK", Text = "OK", DialogResult = DialogResult.OK, Size = new Size(88, 26), Location = new Point(226, 402) };
             Button cancel = new Button { Name = "buttonCancel", Text = "キャンセル", DialogResult = DialogResult.Cancel, Size = new Size(88, 26), Location = new Point(320, 402) };
-            Controls.Add(_buttonOK);
+            Controls.Add(ok);
             Controls.Add(cancel);
-            AcceptButton = _buttonOK;
+            AcceptButton = ok;
             CancelButton = cancel;
         }
 

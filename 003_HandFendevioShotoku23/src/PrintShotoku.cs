@@ -262,13 +262,17 @@ namespace Hand.Fendevio.Shotoku23
             return id;
         }
 
-        /// <summary>メニューの区分で選択（表示）されている行を並び順に</summary>
+        /// <summary>
+        /// メニューの区分で選択（表示）されている行を並び順に。メイン画面があれば、そのメニューに表示されている帳票
+        /// （申告の種類などで表示しない申告書を除く）だけです。
+        /// </summary>
         private List<DataRow> SelectedRows(string kubun_)
         {
+            FormMainBase main = mainForm as FormMainBase;
             List<DataRow> rows = new List<DataRow>();
             foreach (DataRow row in D.T.Tables["MainMenu"].Rows)
             {
-                if ((string)row["KUBUN"] == kubun_ && (bool)row["VISIBLE"])
+                if ((string)row["KUBUN"] == kubun_ && (bool)row["VISIBLE"] && (main == null || main.IsToolVisible(row["ID"] + "_" + kubun_)))
                 {
                     rows.Add(row);
                 }

@@ -11,7 +11,10 @@ namespace Hand.Fendevio.Shotoku23
         public Table_KZKIHO(DataManager D_)
         {
             D = D_;
-            LayoutFields();
+            // 税理士の情報は作業用項目に入力し、計算（CalculateKZKIHO など）が税理士情報の帳票へ写す
+            LayoutFields("X_ZEIRISHIKBN", "X_ZEIRISHINM", "X_ZEIRISHIKATAGAKI", "X_ZEIRISHIJIMUSYONM", "X_ZEIRISHIADR",
+                "X_ZEIRISHITELtel1", "X_ZEIRISHITELtel2", "X_ZEIRISHITELtel3", "X_ZEIRISHISYOZOKU", "X_ZEIRISHISHIBU",
+                "X_ZEIRISHINumber", "X_ZEIRISHIHOJINNumber");
         }
 
         /// <summary>共通のメッセージ</summary>

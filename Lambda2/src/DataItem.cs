@@ -1,6 +1,7 @@
 namespace Hand.Fendevio.Lambda
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Globalization;
 
@@ -160,11 +161,39 @@ namespace Hand.Fendevio.Lambda
                 _field = field_;
             }
 
-            /// <summary>項目のリスト（行は使わない）</summary>
+            /// <summary>
+            /// 項目のリスト（行は使わない）。設定すると、設定したリストの先頭の行を最も新しい履歴としてリストの先頭に入れ、
+            /// 元のリストの同じ値の行と空の行は除きます。
+            /// </summary>
             public string[,] this[DataRow row_]
             {
-                get { return ListManager.GetList(_d, _field, string.Empty); }
-                set { ListManager.SetList(_d, _field, string.Empty, value); }
+                get
+                {
+                    return ListManager.GetList(_d, _field, string.Empty);
+                }
+                set
+                {
+                    string[,] stored = ListManager.GetList(_d, _field, string.Empty);
+                    int columns = value.GetLength(1);
+                    List<int> keep = new List<int>();
+                    for (int i = 0; i < stored.GetLength(0); i++)
+                    {
+                        if (stored[i, 0] != value[0, 0] && !string.IsNullOrEmpty(stored[i, 0]))
+                        {
+                            keep.Add(i);
+                        }
+                    }
+                    string[,] list = new string[keep.Count + 1, columns];
+                    for (int c = 0; c < columns; c++)
+                    {
+                        list[0, c] = value[0, c];
+                        for (int i = 0; i < keep.Count; i++)
+                        {
+                            list[i + 1, c] = c < stored.GetLength(1) ? stored[keep[i], c] : string.Empty;
+                        }
+                    }
+                    ListManager.SetList(_d, _field, string.Empty, list);
+                }
             }
         }
     }

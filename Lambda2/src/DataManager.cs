@@ -140,11 +140,12 @@ namespace Hand.Fendevio.Lambda
             return false;
         }
 
-        /// <summary>テーブルの行数が指定数に満たない時、空の行を追加します（VIEWIDX は1から）</summary>
+        /// <summary>テーブルの行数が指定数に満たない時、空の行を追加します（VIEWIDX は1から。データの変更にはしません）</summary>
         public void CreateInitDBRows(string table_, int rowCount_)
         {
             DataTable table = T.Tables[table_];
             bool invoke = InvokeEvent;
+            bool modified = Modified;
             InvokeEvent = false;
             try
             {
@@ -161,6 +162,7 @@ namespace Hand.Fendevio.Lambda
             finally
             {
                 InvokeEvent = invoke;
+                Modified = modified;
             }
         }
 

@@ -39,26 +39,21 @@ namespace Hand.Fendevio.Lambda
     /// <summary>製品の種類</summary>
     public enum ProductType
     {
-        None,
-        Shotoku23,
+        Shotoku23 = 1,
     }
 
     /// <summary>旧データを読み込む時のバージョンアップの扱い</summary>
     public enum OldTSetVersionUpType
     {
-        確認する,
-        確認しない,
-        しない,
-        標準,
+        確認しない = 1,
+        標準 = 3,
     }
 
     /// <summary>データファイルの形式</summary>
     public enum DBType
     {
-        None,
-        Xml,
-        Binary,
-        CompressXml,
+        Xml = 1,
+        CompressXml = 3,
     }
 
     /// <summary>データ変換の種類</summary>
@@ -71,10 +66,9 @@ namespace Hand.Fendevio.Lambda
     /// <summary>メッセージのアイコン</summary>
     public enum MessageIconType
     {
-        None,
-        Error,
-        Warning,
-        Question,
-        Infomation,
+        Error = 1,
+        Warning = 2,
+        Question = 3,
+        Infomation = 4,
     }
 }

@@ -37,11 +37,6 @@ namespace Hand.Fendevio.Lambda
             MessageSettings = new List<MessageSetting>();
         }
 
-        public MessageManager(IContainer container_) : this()
-        {
-            container_?.Add(this);
-        }
-
         public List<MessageButton> MessageButtons { get; private set; }
 
         public List<MessageSetting> MessageSettings { get; private set; }

@@ -106,7 +106,7 @@ namespace Hand.Fendevio.Lambda
         }
 
         /// <summary>
-        /// 旧スキーマのデータ（OldT）を T に移します。テーブル名と列名が同じ所だけを移し、
+        /// 旧スキーマのデータ（OldT）を T に移します。テーブル名と列名が同じ所の空でない値だけを移し、
         /// 行ごとに取り込めなかった時は false を返します。
         /// </summary>
         public static bool MoveToNewDB(DataManager D, object option_, bool isMove_)
@@ -127,7 +127,7 @@ namespace Hand.Fendevio.Lambda
                         DataRow row = table.NewRow();
                         foreach (DataColumn column in oldTable.Columns)
                         {
-                            if (table.Columns.Contains(column.ColumnName) && oldRow[column] != DBNull.Value)
+                            if (table.Columns.Contains(column.ColumnName) && oldRow[column] != DBNull.Value && Convert.ToString(oldRow[column]).Length > 0)
                             {
                                 row[column.ColumnName] = Convert.ChangeType(oldRow[column], table.Columns[column.ColumnName].DataType);
                             }

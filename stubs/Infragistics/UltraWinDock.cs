@@ -31,16 +31,6 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>A holder of docking settings; it moves nothing.</summary>
     public class UltraDockManager : Component, ISupportInitialize
     {
-        public UltraDockManager()
-        {
-        }
-
-        public UltraDockManager(IContainer container)
-            : this()
-        {
-            container?.Add(this);
-        }
-
         public DockGroupSettings DefaultGroupSettings { get; } = new DockGroupSettings();
 
         public DockPaneSettings DefaultPaneSettings { get; } = new DockPaneSettings();
@@ -48,9 +38,6 @@ namespace Infragistics.Win.UltraWinDock
         public DockNavigatorSettings NavigatorSettings { get; } = new DockNavigatorSettings();
 
         public bool Visible { get; set; } = true;
-
-        /// <summary>The form the panes belong to. Held only.</summary>
-        public Control HostControl { get; set; }
 
         public void BeginInit()
         {
@@ -93,16 +80,8 @@ namespace Infragistics.Win.UltraWinDock
         }
     }
 
-    /// <summary>A pane. A child added without Dock fills it.</summary>
+    /// <summary>A pane. A plain panel; its children dock themselves.</summary>
     public class DockableWindow : Panel
     {
-        protected override void OnControlAdded(ControlEventArgs e)
-        {
-            base.OnControlAdded(e);
-            if (e.Control.Dock == DockStyle.None)
-            {
-                e.Control.Dock = DockStyle.Fill;
-            }
-        }
     }
 }

@@ -2,7 +2,6 @@
 // Infragistics.Win.UltraWinTabbedMdi: the tabbed-MDI manager only holds its settings; the MDI
 // children show as ordinary MDI windows of their parent.
 using System.ComponentModel;
-using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabs;
 
 namespace Infragistics.Win.UltraWinTabbedMdi
@@ -36,22 +35,9 @@ namespace Infragistics.Win.UltraWinTabbedMdi
     /// <summary>A holder of tabbed-MDI settings; it changes nothing on the forms.</summary>
     public class UltraTabbedMdiManager : Component, ISupportInitialize
     {
-        public UltraTabbedMdiManager()
-        {
-        }
-
-        public UltraTabbedMdiManager(IContainer container)
-            : this()
-        {
-            container?.Add(this);
-        }
-
         public MdiTabGroupSettings TabGroupSettings { get; } = new MdiTabGroupSettings();
 
         public MdiTabSettings TabSettings { get; } = new MdiTabSettings();
-
-        /// <summary>The MDI parent form. Held only: set IsMdiContainer on the form itself.</summary>
-        public Form MdiParent { get; set; }
 
         public void BeginInit()
         {

@@ -2,21 +2,13 @@
 // Infragistics.Win.UltraWinTabs: enums for tab drawing, held only.
 namespace Infragistics.Win.UltraWinTabs
 {
-    /// <summary>Where a tab's close button sits. Callers may cast any number.</summary>
+    /// <summary>Where a tab's close button sits. Held only; callers cast numbers.</summary>
     public enum TabCloseButtonLocation
     {
-        Default,
-        None,
-        Tab,
-        HeaderArea
     }
 
-    /// <summary>Shape of the tabs. Callers may cast any number.</summary>
+    /// <summary>Shape of the tabs. Held only; callers cast numbers.</summary>
     public enum TabStyle
     {
-        Default,
-        Flat,
-        Excel,
-        Office2003
     }
 }

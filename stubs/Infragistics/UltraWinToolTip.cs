@@ -13,20 +13,12 @@ namespace Infragistics.Win.UltraWinToolTip
     {
         private string toolTipText;
         private string toolTipTitle;
-        private ToolTipImage toolTipImage;
-        private DefaultableBoolean enabled;
 
-        public UltraToolTipInfo()
-            : this("", ToolTipImage.Default, "", DefaultableBoolean.Default)
-        {
-        }
-
+        /// <summary>Callers pass the defaults for image and enabled: no icon, shown.</summary>
         public UltraToolTipInfo(string text, ToolTipImage image, string title, DefaultableBoolean enabled)
         {
-            this.toolTipText = text ?? "";
-            this.toolTipImage = image;
-            this.toolTipTitle = title ?? "";
-            this.enabled = enabled;
+            this.toolTipText = text;
+            this.toolTipTitle = title;
         }
 
         internal event EventHandler Changed;
@@ -34,26 +26,13 @@ namespace Infragistics.Win.UltraWinToolTip
         public string ToolTipText
         {
             get { return this.toolTipText; }
-            set { this.toolTipText = value ?? ""; this.OnChanged(); }
+            set { this.toolTipText = value; this.OnChanged(); }
         }
 
         public string ToolTipTitle
         {
             get { return this.toolTipTitle; }
-            set { this.toolTipTitle = value ?? ""; this.OnChanged(); }
-        }
-
-        public ToolTipImage ToolTipImage
-        {
-            get { return this.toolTipImage; }
-            set { this.toolTipImage = value; this.OnChanged(); }
-        }
-
-        /// <summary>False turns the tooltip off; Default and True show it.</summary>
-        public DefaultableBoolean Enabled
-        {
-            get { return this.enabled; }
-            set { this.enabled = value; this.OnChanged(); }
+            set { this.toolTipTitle = value; this.OnChanged(); }
         }
 
         private void OnChanged()
@@ -67,50 +46,22 @@ namespace Infragistics.Win.UltraWinToolTip
     {
         private readonly Dictionary<Control, Entry> entries = new Dictionary<Control, Entry>();
 
-        public UltraToolTipManager()
-        {
-        }
-
-        public UltraToolTipManager(IContainer container)
-            : this()
-        {
-            container?.Add(this);
-        }
-
         /// <summary>The control's tooltip; an empty one is made and kept when it has none.</summary>
         public UltraToolTipInfo GetUltraToolTip(Control control)
         {
-            if (control == null)
-            {
-                throw new ArgumentNullException(nameof(control));
-            }
             Entry entry;
             if (!this.entries.TryGetValue(control, out entry))
             {
-                this.SetUltraToolTip(control, new UltraToolTipInfo());
-                entry = this.entries[control];
+                entry = new Entry(control, new UltraToolTipInfo("", ToolTipImage.Default, "", DefaultableBoolean.Default));
+                this.entries.Add(control, entry);
             }
             return entry.Info;
         }
 
-        /// <summary>Gives the control this tooltip; null takes its tooltip away.</summary>
+        /// <summary>Gives a control that has no tooltip yet this one.</summary>
         public void SetUltraToolTip(Control control, UltraToolTipInfo info)
         {
-            if (control == null)
-            {
-                throw new ArgumentNullException(nameof(control));
-            }
-            Entry entry;
-            if (this.entries.TryGetValue(control, out entry))
-            {
-                entry.Detach();
-                this.entries.Remove(control);
-            }
-            if (info != null)
-            {
-                entry = new Entry(control, info);
-                this.entries.Add(control, entry);
-            }
+            this.entries.Add(control, new Entry(control, info));
         }
 
         protected override void Dispose(bool disposing)
@@ -157,24 +108,7 @@ namespace Infragistics.Win.UltraWinToolTip
             private void Apply()
             {
                 this.toolTip.ToolTipTitle = this.Info.ToolTipTitle;
-                this.toolTip.ToolTipIcon = ToIcon(this.Info.ToolTipImage);
-                bool on = this.Info.Enabled != DefaultableBoolean.False && this.Info.ToolTipText.Length > 0;
-                this.toolTip.SetToolTip(this.control, on ? this.Info.ToolTipText : null);
-            }
-
-            private static ToolTipIcon ToIcon(ToolTipImage image)
-            {
-                switch (image)
-                {
-                    case ToolTipImage.Info:
-                        return ToolTipIcon.Info;
-                    case ToolTipImage.Warning:
-                        return ToolTipIcon.Warning;
-                    case ToolTipImage.Error:
-                        return ToolTipIcon.Error;
-                    default:
-                        return ToolTipIcon.None;
-                }
+                this.toolTip.SetToolTip(this.control, this.Info.ToolTipText.Length > 0 ? this.Info.ToolTipText : null);
             }
         }
     }

@@ -15,9 +15,6 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>An item of a list tool. No list tool exists in the stand-in; callers pass null.</summary>
     public class ListToolItem
     {
-        public string Key { get; set; }
-
-        public string Text { get; set; }
     }
 
     /// <summary>Data of <see cref="UltraToolbarsManager.ToolClick"/>.</summary>
@@ -26,12 +23,9 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolClickEventArgs(ToolBase tool, ListToolItem listToolItem)
         {
             this.Tool = tool;
-            this.ListToolItem = listToolItem;
         }
 
         public ToolBase Tool { get; }
-
-        public ListToolItem ListToolItem { get; }
     }
 
     /// <summary>
@@ -83,10 +77,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         protected ToolBase(string key)
         {
-            if (string.IsNullOrEmpty(key))
-            {
-                throw new ArgumentException("A tool needs a key.", nameof(key));
-            }
             this.Key = key;
             this.SharedProps = new SharedProps();
             this.SharedProps.Changed += (sender, e) => this.ToolbarsManager?.OnToolPropsChanged(this);
@@ -97,12 +87,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public SharedProps SharedProps { get; }
 
         /// <summary>The manager whose <see cref="UltraToolbarsManager.Tools"/> holds the tool, or null.</summary>
-        public UltraToolbarsManager ToolbarsManager { get; internal set; }
-
-        public override string ToString()
-        {
-            return this.Key;
-        }
+        internal UltraToolbarsManager ToolbarsManager { get; set; }
     }
 
     /// <summary>A command. Clicking it raises <see cref="UltraToolbarsManager.ToolClick"/>.</summary>
@@ -153,20 +138,6 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return this.items[index]; }
         }
 
-        /// <exception cref="KeyNotFoundException">No tool has that key here.</exception>
-        public ToolBase this[string key]
-        {
-            get
-            {
-                int index = this.IndexOf(key);
-                if (index < 0)
-                {
-                    throw new KeyNotFoundException("No tool with key '" + key + "' in this collection.");
-                }
-                return this.items[index];
-            }
-        }
-
         private UltraToolbarsManager Manager
         {
             get { return this.ownerManager ?? this.ownerTool.ToolbarsManager; }
@@ -178,16 +149,6 @@ namespace Infragistics.Win.UltraWinToolbars
             return this.items.FindIndex(t => t.Key == key);
         }
 
-        public bool Exists(string key)
-        {
-            return this.IndexOf(key) >= 0;
-        }
-
-        public bool Contains(ToolBase tool)
-        {
-            return this.items.Contains(tool);
-        }
-
         /// <summary>Appends the manager's root tool with that key.</summary>
         public ToolBase AddTool(string key)
         {
@@ -195,49 +156,18 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         /// <summary>Inserts the manager's root tool with that key at index (0..Count).</summary>
-        /// <exception cref="InvalidOperationException">The owning popup is not in a manager.</exception>
-        /// <exception cref="KeyNotFoundException">The manager has no tool with that key.</exception>
-        /// <exception cref="ArgumentException">The tool is already in this collection.</exception>
-        /// <exception cref="ArgumentOutOfRangeException">index is below 0 or above Count.</exception>
         public ToolBase InsertTool(int index, string key)
         {
-            UltraToolbarsManager manager = this.Manager;
-            if (manager == null)
-            {
-                throw new InvalidOperationException("Add the popup menu to a toolbars manager before adding tools to it.");
-            }
-            if (index < 0 || index > this.items.Count)
-            {
-                throw new ArgumentOutOfRangeException(nameof(index), index, "The index must be from 0 to Count.");
-            }
-            if (this.IndexOf(key) >= 0)
-            {
-                throw new ArgumentException("The tool '" + key + "' is already in this collection.", nameof(key));
-            }
-            ToolBase tool = manager.Tools[key];
+            ToolBase tool = this.Manager.Tools[key];
             this.items.Insert(index, tool);
-            manager.OnStructureChanged();
+            this.Manager.OnStructureChanged();
             return tool;
-        }
-
-        public void Remove(ToolBase tool)
-        {
-            if (this.items.Remove(tool))
-            {
-                this.Manager?.OnStructureChanged();
-            }
         }
 
         public void RemoveAt(int index)
         {
             this.items.RemoveAt(index);
-            this.Manager?.OnStructureChanged();
-        }
-
-        public void Clear()
-        {
-            this.items.Clear();
-            this.Manager?.OnStructureChanged();
+            this.Manager.OnStructureChanged();
         }
 
         /// <summary>Drops a tool without telling the manager (the manager rebuilds afterwards).</summary>
@@ -258,7 +188,7 @@ namespace Infragistics.Win.UltraWinToolbars
     }
 
     /// <summary>All tools of a manager, one per key.</summary>
-    public class RootToolsCollection : IEnumerable<ToolBase>
+    public class RootToolsCollection
     {
         private readonly List<ToolBase> items = new List<ToolBase>();
         private readonly UltraToolbarsManager manager;
@@ -268,28 +198,9 @@ namespace Infragistics.Win.UltraWinToolbars
             this.manager = manager;
         }
 
-        public int Count
-        {
-            get { return this.items.Count; }
-        }
-
-        public ToolBase this[int index]
-        {
-            get { return this.items[index]; }
-        }
-
-        /// <exception cref="KeyNotFoundException">No tool has that key.</exception>
         public ToolBase this[string key]
         {
-            get
-            {
-                int index = this.IndexOf(key);
-                if (index < 0)
-                {
-                    throw new KeyNotFoundException("No tool with key '" + key + "'.");
-                }
-                return this.items[index];
-            }
+            get { return this.items[this.IndexOf(key)]; }
         }
 
         /// <summary>Position of the tool with that key, or -1.</summary>
@@ -298,50 +209,17 @@ namespace Infragistics.Win.UltraWinToolbars
             return this.items.FindIndex(t => t.Key == key);
         }
 
-        public bool Exists(string key)
-        {
-            return this.IndexOf(key) >= 0;
-        }
-
-        public bool Contains(ToolBase tool)
-        {
-            return this.items.Contains(tool);
-        }
-
-        /// <exception cref="ArgumentException">The key is taken, or the tool is in a manager already.</exception>
+        /// <summary>Adds a new tool; callers take a key that is not here.</summary>
         public void Add(ToolBase tool)
         {
-            if (tool == null)
-            {
-                throw new ArgumentNullException(nameof(tool));
-            }
-            if (tool.ToolbarsManager != null)
-            {
-                throw new ArgumentException("The tool '" + tool.Key + "' is already in a toolbars manager.", nameof(tool));
-            }
-            if (this.IndexOf(tool.Key) >= 0)
-            {
-                throw new ArgumentException("A tool with key '" + tool.Key + "' exists already.", nameof(tool));
-            }
             this.items.Add(tool);
             tool.ToolbarsManager = this.manager;
-        }
-
-        public void AddRange(ToolBase[] tools)
-        {
-            foreach (ToolBase tool in tools)
-            {
-                this.Add(tool);
-            }
         }
 
         /// <summary>Removes the tool, and takes it out of every popup and of the menu bar.</summary>
         public void Remove(ToolBase tool)
         {
-            if (tool == null || !this.items.Remove(tool))
-            {
-                return;
-            }
+            this.items.Remove(tool);
             foreach (ToolBase other in this.items)
             {
                 (other as PopupMenuTool)?.Tools.Forget(tool);
@@ -350,16 +228,6 @@ namespace Infragistics.Win.UltraWinToolbars
             tool.ToolbarsManager = null;
             this.manager.OnStructureChanged();
         }
-
-        public IEnumerator<ToolBase> GetEnumerator()
-        {
-            return this.items.GetEnumerator();
-        }
-
-        IEnumerator IEnumerable.GetEnumerator()
-        {
-            return this.GetEnumerator();
-        }
     }
 
     /// <summary>
@@ -367,7 +235,7 @@ namespace Infragistics.Win.UltraWinToolbars
     /// control set in <see cref="DockWithinContainer"/>: a popup becomes a menu with its tools
     /// below it, any other tool a command item that raises <see cref="ToolClick"/>.
     /// </summary>
-    public class UltraToolbarsManager : Component, ISupportInitialize
+    public class UltraToolbarsManager : Component
     {
         private readonly Dictionary<string, List<ToolStripMenuItem>> itemsByKey = new Dictionary<string, List<ToolStripMenuItem>>();
         private MenuStrip menuStrip;
@@ -382,12 +250,6 @@ namespace Infragistics.Win.UltraWinToolbars
             this.MenuBarTools = new ToolsCollection(null, this);
         }
 
-        public UltraToolbarsManager(IContainer container)
-            : this()
-        {
-            container?.Add(this);
-        }
-
         /// <summary>Raised when a command item is clicked.</summary>
         public event ToolClickEventHandler ToolClick;
 
@@ -396,12 +258,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         /// <summary>The tools of the menu bar, left to right (keys of root tools).</summary>
         public ToolsCollection MenuBarTools { get; }
-
-        /// <summary>The menu strip shown on <see cref="DockWithinContainer"/>, or null before it is set.</summary>
-        public MenuStrip MenuStrip
-        {
-            get { return this.menuStrip; }
-        }
 
         /// <summary>The control (usually the main form) that shows the menu bar at its top.</summary>
         public Control DockWithinContainer
@@ -477,12 +333,6 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        /// <summary>Shows the menu bar on the form; the same as setting <see cref="DockWithinContainer"/>.</summary>
-        public void ShowOn(Form form)
-        {
-            this.DockWithinContainer = form;
-        }
-
         /// <summary>Whether the menu bar is shown.</summary>
         public bool Visible
         {
@@ -517,16 +367,6 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 this.Rebuild();
             }
-        }
-
-        public void BeginInit()
-        {
-            this.BeginUpdate();
-        }
-
-        public void EndInit()
-        {
-            this.EndUpdate();
         }
 
         protected virtual void OnToolClick(ToolClickEventArgs e)
@@ -578,12 +418,12 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             foreach (ToolBase tool in this.MenuBarTools)
             {
-                this.menuStrip.Items.Add(this.CreateItem(tool, 0));
+                this.menuStrip.Items.Add(this.CreateItem(tool));
             }
             this.menuStrip.ResumeLayout();
         }
 
-        private ToolStripMenuItem CreateItem(ToolBase tool, int depth)
+        private ToolStripMenuItem CreateItem(ToolBase tool)
         {
             ToolStripMenuItem item = new ToolStripMenuItem();
             item.Name = tool.Key;
@@ -599,13 +439,9 @@ namespace Infragistics.Win.UltraWinToolbars
             PopupMenuTool popup = tool as PopupMenuTool;
             if (popup != null)
             {
-                // A popup that holds itself, directly or not, is cut off.
-                if (depth < 16)
+                foreach (ToolBase child in popup.Tools)
                 {
-                    foreach (ToolBase child in popup.Tools)
-                    {
-                        item.DropDownItems.Add(this.CreateItem(child, depth + 1));
-                    }
+                    item.DropDownItems.Add(this.CreateItem(child));
                 }
             }
             else

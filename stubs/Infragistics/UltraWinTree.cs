@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinTree
@@ -31,9 +30,6 @@ namespace Infragistics.Win.UltraWinTree
             this.HideSelection = false;
         }
 
-        /// <summary>Raised when a node becomes the active (selected) node.</summary>
-        public event NodeEventHandler AfterActivate;
-
         /// <summary>Raised when a node's text or image is clicked with the left button, even when it is already active.</summary>
         public event NodeEventHandler NodeClick;
 
@@ -45,39 +41,15 @@ namespace Infragistics.Win.UltraWinTree
             get { return base.Nodes; }
         }
 
-        /// <summary>The selected node, or null. Setting a hidden node or one of another tree is ignored.</summary>
+        /// <summary>Selects the node. Setting a hidden node is ignored.</summary>
         public UltraTreeNode ActiveNode
         {
-            get
-            {
-                return FromNative(this.SelectedNode);
-            }
             set
             {
-                if (value == null)
-                {
-                    this.SelectedNode = null;
-                }
-                else if (value.Native.TreeView == this)
+                if (value.Native.TreeView == this)
                 {
                     this.SelectedNode = value.Native;
                 }
-            }
-        }
-
-        /// <summary>The shown node at a point in client coordinates, or null.</summary>
-        public UltraTreeNode GetNodeFromPoint(Point point)
-        {
-            return FromNative(this.GetNodeAt(point));
-        }
-
-        protected override void OnAfterSelect(TreeViewEventArgs e)
-        {
-            base.OnAfterSelect(e);
-            UltraTreeNode node = FromNative(e.Node);
-            if (node != null)
-            {
-                this.AfterActivate?.Invoke(this, new NodeEventArgs(node));
             }
         }
 
@@ -120,17 +92,12 @@ namespace Infragistics.Win.UltraWinTree
     {
         private bool visible = true;
 
-        public UltraTreeNode()
-            : this(null, null)
-        {
-        }
-
         public UltraTreeNode(string key, string text)
         {
-            this.Key = key ?? "";
+            this.Key = key;
             this.Native = new NativeNode(this);
-            this.Native.Name = this.Key;
-            this.Native.Text = text ?? "";
+            this.Native.Name = key;
+            this.Native.Text = text;
             this.Nodes = new TreeNodesCollection(null, this);
         }
 
@@ -144,29 +111,12 @@ namespace Infragistics.Win.UltraWinTree
         public string Text
         {
             get { return this.Native.Text; }
-            set { this.Native.Text = value ?? ""; }
         }
 
         public TreeNodesCollection Nodes { get; }
 
-        public object Tag { get; set; }
-
         /// <summary>The parent node, or null for a top-level node.</summary>
         public UltraTreeNode Parent { get; internal set; }
-
-        /// <summary>The tree the node is in, or null.</summary>
-        public UltraTree Control
-        {
-            get
-            {
-                UltraTreeNode top = this;
-                while (top.Parent != null)
-                {
-                    top = top.Parent;
-                }
-                return top.ParentCollection?.Tree;
-            }
-        }
 
         /// <summary>A hidden node is kept here but taken out of the TreeView.</summary>
         public bool Visible
@@ -177,45 +127,13 @@ namespace Infragistics.Win.UltraWinTree
             }
             set
             {
-                if (this.visible == value)
-                {
-                    return;
-                }
                 this.visible = value;
-                this.ParentCollection?.SyncNative(this);
-            }
-        }
-
-        public bool Selected
-        {
-            get
-            {
-                return this.Native.TreeView != null && this.Native.TreeView.SelectedNode == this.Native;
-            }
-            set
-            {
-                TreeView view = this.Native.TreeView;
-                if (view == null)
-                {
-                    return;
-                }
-                if (value)
-                {
-                    view.SelectedNode = this.Native;
-                }
-                else if (view.SelectedNode == this.Native)
-                {
-                    view.SelectedNode = null;
-                }
+                this.ParentCollection.SyncNative(this);
             }
         }
 
         public bool Expanded
         {
-            get
-            {
-                return this.Native.IsExpanded;
-            }
             set
             {
                 if (value)
@@ -227,11 +145,6 @@ namespace Infragistics.Win.UltraWinTree
                     this.Native.Collapse();
                 }
             }
-        }
-
-        public override string ToString()
-        {
-            return this.Key;
         }
     }
 
@@ -246,11 +159,6 @@ namespace Infragistics.Win.UltraWinTree
         {
             this.tree = tree;
             this.parentNode = parentNode;
-        }
-
-        internal UltraTree Tree
-        {
-            get { return this.tree; }
         }
 
         private TreeNodeCollection NativeNodes
@@ -268,82 +176,32 @@ namespace Infragistics.Win.UltraWinTree
             get { return this.items[index]; }
         }
 
-        /// <exception cref="KeyNotFoundException">No node has that key here.</exception>
         public UltraTreeNode this[string key]
         {
-            get
-            {
-                int index = this.IndexOf(key);
-                if (index < 0)
-                {
-                    throw new KeyNotFoundException("No node with key '" + key + "' in this collection.");
-                }
-                return this.items[index];
-            }
+            get { return this.items[this.IndexOf(key)]; }
         }
 
         /// <summary>Position of the node with that key (hidden nodes count), or -1.</summary>
         public int IndexOf(string key)
         {
-            if (string.IsNullOrEmpty(key))
-            {
-                return -1;
-            }
             return this.items.FindIndex(n => n.Key == key);
         }
 
-        public int IndexOf(UltraTreeNode node)
-        {
-            return this.items.IndexOf(node);
-        }
-
-        public bool Exists(string key)
-        {
-            return this.IndexOf(key) >= 0;
-        }
-
-        /// <summary>Appends a new node.</summary>
-        /// <exception cref="ArgumentException">The key is taken in this collection.</exception>
+        /// <summary>Appends a new node; callers take a key that is not here.</summary>
         public UltraTreeNode Add(string key, string text)
         {
             UltraTreeNode node = new UltraTreeNode(key, text);
-            this.Add(node);
+            this.Insert(this.items.Count, node);
             return node;
         }
 
-        public void Add(UltraTreeNode node)
-        {
-            this.Insert(this.items.Count, node);
-        }
-
-        /// <exception cref="ArgumentException">The node is in a collection already, or its key is taken here.</exception>
+        /// <summary>Inserts a new node; callers take a key that is not here.</summary>
         public void Insert(int index, UltraTreeNode node)
         {
-            if (node == null)
-            {
-                throw new ArgumentNullException(nameof(node));
-            }
-            if (node.ParentCollection != null)
-            {
-                throw new ArgumentException("The node '" + node.Key + "' is in a collection already.", nameof(node));
-            }
-            if (this.IndexOf(node.Key) >= 0)
-            {
-                throw new ArgumentException("A node with key '" + node.Key + "' exists already.", nameof(node));
-            }
             this.items.Insert(index, node);
             node.ParentCollection = this;
             node.Parent = this.parentNode;
             this.SyncNative(node);
-        }
-
-        public void Remove(UltraTreeNode node)
-        {
-            int index = this.items.IndexOf(node);
-            if (index >= 0)
-            {
-                this.RemoveAt(index);
-            }
         }
 
         public void RemoveAt(int index)

@@ -8,35 +8,23 @@ namespace Infragistics.Win
     public enum DefaultableBoolean
     {
         Default,
-        True,
-        False
+        True
     }
 
-    /// <summary>Image shown in a tooltip.</summary>
+    /// <summary>Image shown in a tooltip. The stand-in shows none.</summary>
     public enum ToolTipImage
     {
-        Default,
-        None,
-        Info,
-        Warning,
-        Error
+        Default
     }
 
-    /// <summary>How a background is shaded. Held only; callers may cast any number.</summary>
+    /// <summary>How a background is shaded. Held only; callers cast numbers.</summary>
     public enum GradientStyle
     {
-        Default,
-        None,
-        Vertical,
-        Horizontal
     }
 
-    /// <summary>How a button is drawn. Held only; callers may cast any number.</summary>
+    /// <summary>How a button is drawn. Held only; callers cast numbers.</summary>
     public enum UIElementButtonStyle
     {
-        Default,
-        Flat,
-        Button3D
     }
 
     /// <summary>Font settings of an <see cref="Appearance"/>.</summary>
@@ -56,7 +44,7 @@ namespace Infragistics.Win
 
         public Color BackColor2 { get; set; } = Color.Empty;
 
-        public GradientStyle BackGradientStyle { get; set; } = GradientStyle.Default;
+        public GradientStyle BackGradientStyle { get; set; }
 
         public FontData FontData { get; } = new FontData();
 

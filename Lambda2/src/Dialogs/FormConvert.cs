@@ -7,7 +7,6 @@ namespace Hand.Fendevio.Lambda
     {
         public FormConvert(ConvertType convertType_)
         {
-            Text = convertType_ == ConvertType.繰越 ? "データ繰越" : "準備入力データ読込";
             Junbi = convertType_ == ConvertType.変換;
         }
     }

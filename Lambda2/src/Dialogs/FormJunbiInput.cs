@@ -5,9 +5,5 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     public class FormJunbiInput : FormOpenBase
     {
-        public FormJunbiInput()
-        {
-            Text = "準備入力データを開く";
-        }
     }
 }

@@ -7,7 +7,6 @@ namespace Hand.Fendevio.Lambda
     {
         public FormJunbiSakusei()
         {
-            Text = "準備データ作成";
             Junbi = false;
         }
     }

@@ -244,6 +244,7 @@ namespace Hand.Fendevio.Lambda
             catch (Exception ex)
             {
                 ShowError(ex);
+                DataLoaded();
                 return false;
             }
             DataLoaded();
@@ -262,19 +263,12 @@ namespace Hand.Fendevio.Lambda
                 Ban = _dataManager.Ban,
                 Version = _dataManager.Version,
                 AllCalculate = _dataManager.AllCalculate,
-                OldTSetVersionUpType = _dataManager.OldTSetVersionUpType,
-                MessageMan = _dataManager.MessageMan,
                 MessageManKobetu = _dataManager.MessageManKobetu,
                 StorageForSave = lambdaStorage,
                 StorageForLoad = lambdaStorage,
-                getListNameProc = _dataManager.getListNameProc,
-                getDenshiListProc = _dataManager.getDenshiListProc,
-                getDenshiListViewProc = _dataManager.getDenshiListViewProc,
-                listDeleteClickAfter = _dataManager.listDeleteClickAfter,
                 calculateAllExecute = _dataManager.calculateAllExecute,
                 calculatePartExecute = _dataManager.calculatePartExecute,
                 afterLoadProc = _dataManager.afterLoadProc,
-                notDeleteListItems = _dataManager.notDeleteListItems,
             };
             foreach (DataTable table in _dataManager.T.Tables)
             {

@@ -5,9 +5,5 @@ namespace Hand.Fendevio.Lambda
     /// </summary>
     public class FormOpen : FormOpenBase
     {
-        public FormOpen()
-        {
-            Text = "データを開く";
-        }
     }
 }

@@ -7,7 +7,6 @@ namespace Hand.Fendevio.Lambda
     {
         public FormSyusei()
         {
-            Text = "修正申告データ作成";
             Junbi = false;
         }
     }

@@ -201,10 +201,8 @@ namespace Hand.Fendevio.Lambda
                         return Status;
                     case "Edition":
                         return Edition;
-                    case "UpdateTime":
+                    default: // UpdateTime
                         return UpdateTime.ToString("yyyy/MM/dd HH:mm");
-                    default:
-                        return string.Empty;
                 }
             }
         }

@@ -43,7 +43,7 @@ namespace Hand.Fendevio.Lambda
 
         /// <summary>
         /// ファイルを開きます。同じ版でスキーマの合うデータは T に、旧版（またはスキーマの合わない）データは
-        /// OldT に読み込み、その後 afterLoadProc を実行します。
+        /// OldT に読み込み、その後 afterLoadProc を実行します。失敗した時はデータを開いていない状態にして例外を返します。
         /// </summary>
         public void Open(string path_)
         {
@@ -80,9 +80,17 @@ namespace Hand.Fendevio.Lambda
                 {
                     OldT = data;
                 }
-                FilePath = path;
                 IsReadOnly = new FileInfo(path).IsReadOnly;
                 afterLoadProc?.Invoke(this);
+                FilePath = path;
+            }
+            catch
+            {
+                // 読み込みの途中で失敗したデータは残さない（開いていない状態にする）
+                ClearData();
+                T.Tables["MainMenu"]?.Clear();
+                IsDataAlive = false;
+                throw;
             }
             finally
             {

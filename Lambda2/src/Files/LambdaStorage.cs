@@ -7,7 +7,7 @@ namespace Hand.Fendevio.Lambda
     /// <summary>
     /// データファイルの保存と読み込みを受け持ちます。
     /// ファイルは DataSet の XML（スキーマ付き）で、T の全テーブル（ATTR、MainMenu を含む）に、
-    /// 1行のテーブル HEADER（PRODUCT, EDITION, BAN, VERSION, STATUS, JUNBI）を加えたものです。
+    /// 1行のテーブル HEADER（EDITION, BAN, VERSION, STATUS, JUNBI）を加えたものです。
     /// </summary>
     public class LambdaStorage
     {
@@ -44,13 +44,12 @@ namespace Hand.Fendevio.Lambda
         {
             DataSet data = D.T.Copy();
             DataTable header = data.Tables.Add(HeaderTable);
-            header.Columns.Add("PRODUCT", typeof(string));
             header.Columns.Add("EDITION", typeof(string));
             header.Columns.Add("BAN", typeof(string));
             header.Columns.Add("VERSION", typeof(string));
             header.Columns.Add("STATUS", typeof(string));
             header.Columns.Add("JUNBI", typeof(string));
-            header.Rows.Add(D.Product.ToString(), D.Edition.ToString(), D.Ban, D.Version, D["X_STATUS"].S, D["X_JUNBI"].S);
+            header.Rows.Add(D.Edition.ToString(), D.Ban, D.Version, D["X_STATUS"].S, D["X_JUNBI"].S);
             data.WriteXml(path_, XmlWriteMode.WriteSchema);
         }
 

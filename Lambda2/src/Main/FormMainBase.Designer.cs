@@ -130,10 +130,15 @@ namespace Hand.Fendevio.Lambda
                 new MessageSetting { ID = "M14", Title = "完了", MessageMain = "処理が終わりました。", MessageDetail = "{0}", IconType = MessageIconType.Infomation, Button = new List<string> { "LambdaOK" }, AcceptButton = "LambdaOK", CancelButton = "LambdaOK" },
                 new MessageSetting { ID = "M79", Title = "エラー", MessageMain = "処理中にエラーが発生しました。\r\n{0}", MessageDetail = "{1}", IconType = MessageIconType.Error, Button = new List<string> { "LambdaOK" }, AcceptButton = "LambdaOK", CancelButton = "LambdaOK" },
             });
-            _dataManager.MessageMan = messageManagerLambda;
-            UCDataListRecentOpen.DataManager = _dataManager;
 
             IsMdiContainer = true;
+            foreach (Control control in Controls)
+            {
+                if (control is MdiClient)
+                {
+                    control.ControlRemoved += MdiClient_ControlRemoved;
+                }
+            }
             ClientSize = new Size(764, 543);
             Controls.Add(windowDockingArea2);
             Controls.Add(UCDataListRecentOpen);
@@ -142,8 +147,6 @@ namespace Hand.Fendevio.Lambda
             Controls.Add(_FormMainBaseUnpinnedTabAreaBottom);
             Controls.Add(_FormMainBaseUnpinnedTabAreaRight);
             Controls.Add(_FormMainBaseUnpinnedTabAreaLeft);
-            ultraTabbedMdiManager1.MdiParent = this;
-            ultraDockManager1.HostControl = this;
             ResumeLayout(false);
         }
 

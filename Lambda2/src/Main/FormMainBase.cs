@@ -228,7 +228,13 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
-        /// <summary>ツールの使用可否を設定します（帳票グループなら、ツリーのグループも）</summary>
+        /// <summary>ツールがメニューに表示されているか（帳票のツールなら、その帳票がメニューで選ばれ、表示する条件に合うか）</summary>
+        public bool IsToolVisible(string toolKey_)
+        {
+            return ultraToolbarsManager1.Tools.IndexOf(toolKey_) >= 0 && ultraToolbarsManager1.Tools[toolKey_].SharedProps.Visible;
+        }
+
+        /// <summary>ツールの使用可否を設定します</summary>
         protected void MenuEnableSetSub(string toolKey_, bool enabled_)
         {
             if (ultraToolbarsManager1.Tools.IndexOf(toolKey_) >= 0)
@@ -424,6 +430,24 @@ namespace Hand.Fendevio.Lambda
             return null;
         }
 
+        /// <summary>
+        /// 子画面が閉じた時：Mono は最後の子画面が閉じても MdiChildActivate を起こさないので、
+        /// 閉じ終わった後に起こして、子画面で決まるメニューの可否を設定し直させます。
+        /// </summary>
+        private void MdiClient_ControlRemoved(object sender, ControlEventArgs e)
+        {
+            if (IsHandleCreated && !IsDisposed && !Disposing)
+            {
+                BeginInvoke((Action)(() =>
+                {
+                    if (!IsDisposed)
+                    {
+                        OnMdiChildActivate(EventArgs.Empty);
+                    }
+                }));
+            }
+        }
+
         /// <summary>すべての子画面を閉じます</summary>
         protected void CloseAllChildren()
         {
@@ -483,6 +507,8 @@ namespace Hand.Fendevio.Lambda
             try
             {
                 FormMDIBase active = ActiveMdiChild as FormMDIBase;
+                // メニューを押してもセルからフォーカスは移らないので、入力中の文字をここで書き込む
+                active?.CommitActiveCell();
                 switch (e.Tool.Key)
                 {
                     case "新規作成":
@@ -520,6 +546,7 @@ namespace Hand.Fendevio.Lambda
         /// <summary>変更があれば保存するか尋ね、続けてよければ true を返します</summary>
         protected bool ConfirmSave()
         {
+            (ActiveMdiChild as FormMDIBase)?.CommitActiveCell();
             if (_dataManager == null || !_dataManager.IsDataAlive || !_dataManager.Modified)
             {
                 return true;
@@ -535,6 +562,7 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
+        /// <summary>新規作成：変更の保存を尋ね、子画面を閉じて、初期値を設定して計算したデータを作ります</summary>
         private void NewData()
         {
             if (!ConfirmSave())
@@ -548,12 +576,12 @@ namespace Hand.Fendevio.Lambda
                 _dataManager.NewData();
                 ResetMainMenu();
                 DefaultValueSet();
+                _dataManager.calculateAllExecute?.Invoke(_dataManager, EventArgs.Empty);
             }
             finally
             {
                 _dataManager.InvokeEvent = true;
             }
-            _dataManager["KKIHON_T_0_0_CALC"].SC = "1";
             _dataManager.Modified = false;
             DataLoaded();
         }
@@ -573,12 +601,11 @@ namespace Hand.Fendevio.Lambda
             RedrawMDIChildren();
         }
 
-        /// <summary>上書き保存します。新規のデータはデータフォルダに保存するファイル名を尋ねます</summary>
+        /// <summary>上書き保存します。新規のデータと読み取り専用のデータは、データフォルダに保存するファイル名を尋ねます</summary>
         private bool SaveData()
         {
-            (ActiveMdiChild as FormMDIBase)?.CommitActiveCell();
             string path = _dataManager.FilePath;
-            if (string.IsNullOrEmpty(path))
+            if (string.IsNullOrEmpty(path) || _dataManager.IsReadOnly)
             {
                 using (DialogPropertyEdit dialog = new DialogPropertyEdit())
                 {

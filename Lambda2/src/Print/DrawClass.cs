@@ -23,7 +23,7 @@ namespace Hand.Fendevio.Lambda.Print
         private const float Margin = 28f;
         private const float TitleHeight = 18f;
         private const int FixedColumns = 3;
-        private const string FontName = "MS Gothic";
+        private const string FontName = "ＭＳ ゴシック";
 
         /// <summary>金額として右に揃え、桁区切りを付ける文字（先頭が0の番号は除く）</summary>
         private static readonly Regex AmountText = new Regex(@"^-?(0|[1-9][0-9,]*)(\.[0-9]+)?$");

@@ -5,7 +5,7 @@ namespace Hand.Fendevio.Lambda.Controls
     using System.Drawing;
     using System.Globalization;
 
-    /// <summary>"項目名,X,Y,幅,高さ[,最大バイト数]" の文字列から Cell を作ります（.resx の読み込み用）</summary>
+    /// <summary>"項目名,X,Y,幅,高さ" の文字列から Cell を作ります（.resx の読み込み用）</summary>
     public class CellConverter : TypeConverter
     {
         public override bool CanConvertFrom(ITypeDescriptorContext context_, Type sourceType_)
@@ -24,10 +24,6 @@ namespace Hand.Fendevio.Lambda.Controls
             Cell cell = new Cell();
             cell.FieldNo = parts[0].Trim();
             cell.Bounds = FixedCellConverter.ToRectangle(parts, 1);
-            if (parts.Length > 5)
-            {
-                cell.MaxInt = int.Parse(parts[5], CultureInfo.InvariantCulture);
-            }
             return cell;
         }
     }

@@ -1,10 +1,12 @@
 namespace Hand.Fendevio.Lambda
 {
+    using System;
     using System.Collections.Generic;
     using System.Data;
     using System.Drawing;
     using System.Windows.Forms;
     using Hand.Fendevio.Lambda.Controls;
+    using Hand.Fendevio.Lambda.Print;
 
     /// <summary>
     /// デザイナの配置を持たない画面の配置：帳票の T のテーブルから、固定テーブル（帳票 ID の名前）の列ごとに
@@ -33,10 +35,17 @@ namespace Hand.Fendevio.Lambda
             }
         }
 
-        /// <summary>帳票の項目を画面に並べます（固定項目を1つの Row に、明細テーブルごとに RowList に）</summary>
-        protected void LayoutFields()
+        /// <summary>
+        /// 帳票の項目を画面に並べます（固定項目を1つの Row に、明細テーブルごとに RowList に）。
+        /// workFields_ は画面で入力する作業用項目（計算が帳票の項目へ写す X_…）で、最初の Row に並べます。
+        /// </summary>
+        protected void LayoutFields(params string[] workFields_)
         {
             SuspendLayout();
+            if (workFields_.Length > 0)
+            {
+                _layoutTop = AddFieldRow(this, _layoutTop, WorkColumns(workFields_));
+            }
             DataTable table = D.T.Tables[FormId];
             if (table != null)
             {
@@ -54,13 +63,20 @@ namespace Hand.Fendevio.Lambda
             ResumeLayout();
         }
 
-        /// <summary>帳票の項目を表（項目名の a）ごとのタブと明細テーブルごとのタブに並べ、そのタブを画面の Controls[0] にします</summary>
-        protected TabControl LayoutTabs()
+        /// <summary>
+        /// 帳票の項目を表（項目名の a）ごとのタブと明細テーブルごとのタブに並べ、そのタブを画面の Controls[0] にします。
+        /// workFields_ は画面で入力する作業用項目（計算が帳票の項目へ写す X_…）で、最初のタブ「入力」に並べます。
+        /// </summary>
+        protected TabControl LayoutTabs(params string[] workFields_)
         {
             SuspendLayout();
             TabControl tabs = new TabControl();
             tabs.Name = "tabControl1";
             tabs.Dock = DockStyle.Fill;
+            if (workFields_.Length > 0)
+            {
+                AddFieldRow(AddPage(tabs, "入力"), 4, WorkColumns(workFields_));
+            }
             DataTable table = D.T.Tables[FormId];
             if (table != null)
             {
@@ -95,6 +111,17 @@ namespace Hand.Fendevio.Lambda
             return tabs;
         }
 
+        /// <summary>作業用項目（テーブル X）の列</summary>
+        private List<DataColumn> WorkColumns(string[] fields_)
+        {
+            List<DataColumn> columns = new List<DataColumn>();
+            foreach (string field in fields_)
+            {
+                columns.Add(D.T.Tables["X"].Columns[field]);
+            }
+            return columns;
+        }
+
         /// <summary>項目 field_ の値を選ぶラジオボタンを並べます（i 番目のボタンを選ぶと値は values_[i]）</summary>
         protected RadioButton[] AddOptionButtons(string field_, string[] values_, string[] captions_)
         {
@@ -125,13 +152,13 @@ namespace Hand.Fendevio.Lambda
             return buttons;
         }
 
-        /// <summary>並べた明細の空の行を作って表示し直し、ラジオボタンを値に合わせます</summary>
+        /// <summary>並べた明細の空の行（入力した行の次に少なくとも1行）を作って表示し直し、ラジオボタンを値に合わせます</summary>
         private void RedrawLayout()
         {
             foreach (KeyValuePair<RowList, string> pair in _layoutLists)
             {
                 DataTable table = D.T.Tables[pair.Value];
-                D.CreateInitDBRows(pair.Value, pair.Key.DesignRowCount);
+                D.CreateInitDBRows(pair.Value, Math.Max(pair.Key.DesignRowCount, PrintUtility.RecordCount(table, string.Empty) + 1));
                 pair.Key.meisai.DataRows = table.Columns.Contains("VIEWIDX") ? table.Select("", "VIEWIDX") : table.Select();
             }
             _showingOptions = true;

@@ -62,9 +62,6 @@ namespace Hand.Fendevio.Lambda.Controls
         /// <summary>マイナスを入力できない項目の項目名（入力の "-" は取り除く）</summary>
         public ArrayList MinusCancelFNoList { get; set; }
 
-        /// <summary>並べた入力セル</summary>
-        internal List<laTextBox> Boxes => _boxes;
-
         /// <summary>セルのコントロールを作ります（画面を開く時に1回）</summary>
         internal virtual void Build()
         {

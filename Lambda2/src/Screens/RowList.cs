@@ -231,11 +231,5 @@ namespace Hand.Fendevio.Lambda.Controls
             }
             return null;
         }
-
-        /// <summary>明細の行のパネル（セルが入っている）</summary>
-        internal Panel GetLine(int rowIndex_)
-        {
-            return _lines[rowIndex_];
-        }
     }
 }
