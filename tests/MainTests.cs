@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Hand.Fendevio.Lambda;
+using Hand.Fendevio.Lambda.Controls;
 using Hand.Fendevio.Shotoku23;
 using Infragistics.Win.UltraWinTree;
 using Xunit;
@@ -66,7 +67,7 @@ namespace Tests
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (dialog != null)
                 {
                     timer.Stop();
@@ -126,6 +127,48 @@ namespace Tests
             Assert.True(Item("KOA011_SINKOKU").Available);
             Assert.False(Item("KOA021_SINKOKU").Available);
             Assert.Equal("申告の種類：一般A", Item("申告の種類").Text);
+        }
+
+        [Fact]
+        public void CopyAndPasteMoveTextBetweenCellsOfTheActiveScreen()
+        {
+            Click("新規作成");
+            Control kihon = form.ActiveMdiChild;
+            laTextBox name = ScreenTests.Cell(kihon, "X_NOZEISHANM", 0);
+            ScreenTests.Type(name, "山田太郎", Keys.Tab);
+            name.Focus();
+            name.SelectAll();
+            Click("コピー");
+            laTextBox daihyo = ScreenTests.Cell(kihon, "X_DAIHYONM", 0);
+            daihyo.Focus();
+            Click("貼り付け");
+            ScreenTests.Type(daihyo, "", Keys.Tab);
+
+            Assert.Equal("山田太郎", ((FormMDIBase)kihon).D["X_DAIHYONM"].S);
+        }
+
+        [Fact]
+        public void ETaxFileHoldsTheDataOfTheSelectedEFilingForms()
+        {
+            Click("新規作成");
+            DataManager D = ((FormMDIBase)form.ActiveMdiChild).D;
+            D.T.Tables["MainMenu"].Select("ID = 'KOE070'")[0]["VISIBLE"] = true;
+            D.CreateInitDBRows("KOE0701", 1);
+            D.T.Tables["KOE0701"].Rows[0]["C7"] = 5000m;
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "魔法陣", "電子申告データ", "新規データ.xml");
+            try
+            {
+                Answer<Form>(() => Click("KOE000_DENSHI"), message => message.Close());
+
+                DataSet written = new DataSet();
+                written.ReadXml(path);
+                Assert.Equal(5000m, written.Tables["KOE0701"].Rows[0]["C7"]);
+                Assert.False(written.Tables.Contains("KKIHON"));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
         }
 
         [Fact]

@@ -347,11 +347,12 @@ namespace Hand.Fendevio.Lambda
             return ultraTreeTyohyoMenu.Nodes[key_];
         }
 
+        /// <summary>ツリーの帳票を押した時：メニューの同じキーのツールと同じに処理します（帳票を開く、e-Tax送信ファイル）</summary>
         private void UltraTreeTyohyoMenu_NodeClick(object sender, NodeEventArgs e)
         {
             if (e.TreeNode.Parent != null)
             {
-                TyouhyouShow(e.TreeNode.Key, e.TreeNode.Text);
+                ultraToolbarsManager1_ToolClick(this, new ToolClickEventArgs(ultraToolbarsManager1.Tools[e.TreeNode.Key], null));
             }
         }
 
