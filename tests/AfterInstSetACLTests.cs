@@ -24,7 +24,7 @@ namespace Tests
             ProcessStartInfo start = new ProcessStartInfo("mono", "\"" + exe + "\"") { UseShellExecute = false };
             start.EnvironmentVariables["HOME"] = home;
             start.EnvironmentVariables["windir"] = windir;
-            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            start.EnvironmentVariables.Remove("MONO_IOMAP");
             using (Process p = Process.Start(start))
             {
                 Assert.True(p.WaitForExit(60000));
