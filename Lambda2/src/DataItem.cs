@@ -59,12 +59,21 @@ namespace Hand.Fendevio.Lambda
             set { Write(value); }
         }
 
-        /// <summary>書き込んだ後、必ず全体の再計算を行う</summary>
+        /// <summary>書き込んだ後、必ず全体の再計算を1度行う</summary>
         public string SC
         {
             set
             {
-                Write(value);
+                bool invoke = _d.InvokeEvent;
+                _d.InvokeEvent = false;
+                try
+                {
+                    Write(value);
+                }
+                finally
+                {
+                    _d.InvokeEvent = invoke;
+                }
                 _d.Recalculate(true);
             }
         }

@@ -76,10 +76,9 @@ namespace Hand.Fendevio.Lambda
         {
         }
 
-        /// <summary>データが変わった時に入力画面を再描画します</summary>
+        /// <summary>データが変わった時の製品の再描画（入力画面は DataChanged で自分を表示し直すので、ここでは何もしない）</summary>
         protected virtual void ReDraw(object sender_, EventArgs eventArgs_)
         {
-            RedrawMDIChildren();
         }
 
         /// <summary>帳票メニューを消します</summary>
@@ -599,7 +598,6 @@ namespace Hand.Fendevio.Lambda
         {
             LoadMenu();
             MenuEnableSet();
-            RedrawMDIChildren();
         }
 
         /// <summary>上書き保存します。新規のデータと読み取り専用のデータは、データフォルダに保存するファイル名を尋ねます</summary>

@@ -88,13 +88,12 @@ namespace Hand.Fendevio.Lambda.Print
             }
             else
             {
-                string name = field.ToString();
+                // T にない項目は DataManager が空として読む。項目名の形でないもの（PRINT_… など）は読まない
                 string table;
                 string column;
-                DataManager.SplitFieldName(name, out table, out column);
-                if (table != null && DataManager.T.Tables.Contains(table) && DataManager.T.Tables[table].Columns.Contains(column))
+                if (DataManager.SplitFieldName(field.ToString(), out table, out column))
                 {
-                    value = DataManager[name].S;
+                    value = DataManager[field.ToString()].S;
                 }
             }
             decimal amount;
