@@ -155,6 +155,8 @@ namespace Tests
             D.T.Tables["MainMenu"].Select("ID = 'KOE070'")[0]["VISIBLE"] = true;
             D.CreateInitDBRows("KOE0701", 1);
             D.T.Tables["KOE0701"].Rows[0]["C7"] = 5000m;
+            D["X_NOZEISHANM"].S = "山田太郎";
+            D["KOA021_T_2_4_9"].S = "5,000,000";
             string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "魔法陣", "電子申告データ", "新規データ.xml");
             try
             {
@@ -163,7 +165,9 @@ namespace Tests
                 DataSet written = new DataSet();
                 written.ReadXml(path);
                 Assert.Equal(5000m, written.Tables["KOE0701"].Rows[0]["C7"]);
-                Assert.False(written.Tables.Contains("KKIHON"));
+                Assert.Equal("山田太郎", written.Tables["KKIHON"].Rows[0]["KKIHON_T_2_1_1"]);
+                Assert.Equal("5,000,000", written.Tables["KOA021"].Rows[0]["KOA021_T_2_4_9"]);
+                Assert.False(written.Tables.Contains("KOA111") || written.Tables.Contains("KOA029"));
             }
             finally
             {

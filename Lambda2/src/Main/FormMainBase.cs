@@ -1,6 +1,7 @@
 namespace Hand.Fendevio.Lambda
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using System.Drawing;
     using System.IO;
@@ -626,11 +627,24 @@ namespace Hand.Fendevio.Lambda
             return true;
         }
 
-        /// <summary>電子申告の帳票のデータを、電子申告データのフォルダに送信ファイルとして書きます</summary>
+        /// <summary>
+        /// 申告の帳票（メニューで選択され、表示されている基本情報・申告書・決算書・収支内訳書・計算書）と電子申告の帳票のデータを、
+        /// 電子申告データのフォルダに送信ファイルとして書きます
+        /// </summary>
         private void MakeDenshiFile()
         {
             DataSet denshi = new DataSet("DENSHI");
-            foreach (string id in _dataManager.getDenshiListProc(_dataManager))
+            List<string> ids = new List<string>();
+            foreach (DataRow row in _dataManager.T.Tables["MainMenu"].Rows)
+            {
+                string kubun = (string)row["KUBUN"];
+                if (Array.IndexOf(new string[] { "KIHON", "SINKOKU", "KESSAN", "SYUSHI", "KEISAN" }, kubun) >= 0 && MenuUtility.IsFormSelected(_dataManager, (string)row["ID"], kubun) && IsToolVisible(row["ID"] + "_" + kubun))
+                {
+                    ids.Add((string)row["ID"]);
+                }
+            }
+            ids.AddRange(_dataManager.getDenshiListProc(_dataManager));
+            foreach (string id in ids)
             {
                 foreach (DataTable table in _dataManager.T.Tables)
                 {
