@@ -14,7 +14,7 @@ namespace AfterInstSetACL
 		[DllImport("shell32.dll", CharSet=CharSet.Auto)]
 		public extern static bool SHGetSpecialFolderPath(IntPtr hwndOwner, StringBuilder lpszPath, int nFolder, bool fCreate);
 
-		 private static void SetACL(string Path_)
+		 private static void SetACL(string Path_, string Right_)
 		{
 			//Windows系以下なら
 			OperatingSystem osInfo = System.Environment.OSVersion;
@@ -29,11 +29,12 @@ namespace AfterInstSetACL
 				psInfo.CreateNoWindow = true;
 				psInfo.UseShellExecute = false;
 				psInfo.WindowStyle = ProcessWindowStyle.Hidden;
-				psInfo.Arguments = "\"" + Path_ + "\" /T /E /G \"Authenticated Users\":F";
+				psInfo.Arguments = "\"" + Path_ + "\" /T /E /G \"Authenticated Users\":" + Right_;
 				System.Diagnostics.Process p = new System.Diagnostics.Process();
 				p.StartInfo = psInfo;
 				p.Start();
 				p.WaitForExit();
+				p.Close();
 			}
 			catch (System.Exception)
 			{
@@ -61,6 +62,7 @@ namespace AfterInstSetACL
 				p.StartInfo = psInfo;
 				p.Start();
 				p.WaitForExit();
+				p.Close();
 			}
 			catch (System.Exception)
 			{
@@ -88,6 +90,7 @@ namespace AfterInstSetACL
 				p.StartInfo = psInfo;
 				p.Start();
 				p.WaitForExit();
+				p.Close();
 			}
 			catch (System.Exception)
 			{
@@ -228,14 +231,14 @@ namespace AfterInstSetACL
 				System.IO.FileInfo file = new System.IO.FileInfo(commonConfig);
 				if (!file.Exists)
 				{
-					file.Create();
+					file.Create().Close();
 				}
 
 				string masterConfig = System.IO.Path.Combine(masterPath, "Master.xml");
 				file = new System.IO.FileInfo(masterConfig);
 				if (!file.Exists)
 				{
-					file.Create();
+					file.Create().Close();
 				}
 
 				string dataFile = string.Empty;
@@ -279,11 +282,11 @@ namespace AfterInstSetACL
 						systemPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 					}
 
+					systemPath = System.IO.Path.Combine(systemPath, "魔法陣");
+
 					SetACLCurrentUser(systemPath);
 
 					SetACLEveryOne(systemPath);
-
-					systemPath = System.IO.Path.Combine(systemPath, "魔法陣");
 
 					//魔法陣データフォルダ
 					dataFile = System.IO.Path.Combine(systemPath, "魔法陣データ");
@@ -302,13 +305,13 @@ namespace AfterInstSetACL
 					}
 				}
 
-			//権限の読み込み書き込み実行権
-			SetACL(masterPath);
+			//権限の読み込み書き込み実行権（プログラムのフォルダは読み込み実行のみ）
+			SetACL(masterPath, "C");
 
 			string appPath = System.Windows.Forms.Application.StartupPath;
-			SetACL(appPath);
-			SetACL(dataFile);
-			SetACL(xmlFile);
+			SetACL(appPath, "R");
+			SetACL(dataFile, "C");
+			SetACL(xmlFile, "C");
 
 			#region ADD_ApplicationConfig
 
