@@ -106,7 +106,7 @@ namespace Tests
         }
 
         [Fact]
-        public void KOF020_PrepaymentsAndSpecialCollectionInstalments()
+        public void KOF020_PrepaymentsAndSpecialOrOrdinaryCollectionInstalments()
         {
             DataManager D = TestData.NewData();
             D["KOF010_T_1_1_10"].S = "400000";
@@ -116,6 +116,62 @@ namespace Tests
             Assert.Equal(133300m, D["KOF020_T_1_1_2"].C);   // 400,000 / 3 の百円未満切捨て
             Assert.Equal(8300m, D["KOF020_T_2_3_2"].C);     // 100,000 / 12 の百円未満切捨て
             Assert.Equal(8700m, D["KOF020_T_2_3_1"].C);     // 100,000 - 8,300 × 11
+
+            D["KOA021_T_2_1_6"].S = "0";                    // 普通徴収：税額は4回の納期へ
+            Assert.Equal("普通徴収", D["KOF020_T_2_1_1"].S);
+            Assert.Equal(100000m, D["KOF020_T_2_3_1"].C);
+            Assert.Equal(new[] { 25000m, 25000m, 25000m }, new[] { D["KOF020_T_2_3_6"].C, D["KOF020_T_2_3_7"].C, D["KOF020_T_2_3_8"].C });
+        }
+
+        [Fact]
+        public void KOA050_ALossReturnTotalsTheLossesCarriedIn()
+        {
+            DataManager D = TestData.NewData();
+            FillAndCalculate(D, () =>
+            {
+                D["X_KKIHON_T_1_22_1"].S = "3";             // 損失申告
+                D["KOA028_T_2_1_7"].S = "100000";
+                D["KOA028_T_2_1_14"].S = "200000";
+            });
+
+            Assert.Equal(300000m, D["KOA050_T_3_1_4"].C);
+        }
+
+        [Fact]
+        public void KOA212_AHandEnteredLimitCapsTheEqualShare()
+        {
+            DataManager D = TestData.NewData();
+            FillAndCalculate(D, () =>
+            {
+                D["KOA212_T_2_1_1"].S = "100";
+                D["KOA212_T_2_1_2"].S = "1000";             // 1,000 × 0.055 = 55
+                D["KOA212_T_2_1_4"].A = FieldAttribute.HandInput;
+                D["KOA212_T_2_1_4"].S = "40";
+            });
+
+            Assert.Equal(55m, D["KOA212_T_2_1_3"].C);
+            Assert.Equal(140m, D["KOA212_T_2_1_5"].C);
+        }
+
+        [Fact]
+        public void KOS011_TheDetailColumnTakesInputOnlyForOther()
+        {
+            DataManager D = TestData.NewData();
+            FillAndCalculate(D, () =>
+            {
+                D["KOS011_T_1_1_1"].S = "その他";
+                D["KOS011_T_1_2_1"].S = "住宅";
+                foreach (string field in new[] { "KOS011_T_1_1_2", "KOS011_T_1_2_2" })
+                {
+                    D[field].A = FieldAttribute.HandInput;  // 画面での入力と同じ
+                    D[field].S = "倉庫";
+                }
+            });
+
+            Assert.Equal(FieldAttribute.入力可能, D["KOS011_T_1_1_2"].A);
+            Assert.Equal("倉庫", D["KOS011_T_1_1_2"].S);
+            Assert.Equal(FieldAttribute.読出専用, D["KOS011_T_1_2_2"].A);
+            Assert.Equal("", D["KOS011_T_1_2_2"].S);
         }
 
         [Fact]
@@ -189,6 +245,11 @@ namespace Tests
             D.InvokeEvent = false;
             D["KOS021_T_1_9_1"].S = "1000";                 // KOS021 → KOS022
             D["KOA026_T_2_1_3"].S = "500000";               // KOA026 → KOA050 → KODE07
+            D["KOA080_T_1_1_1"].S = "-1";                   // 損益の通算の計算書（KODE07 の4行目）
+            D["KOA080_T_2_1_1"].S = "-1";
+            D["KOA027_T_2_7_8"].S = "-500000";              // KOA028 の特定損失額 → 雑損失等の金額
+            D["KOA027_T_2_7_3"].S = "-300000";
+            D["KOA021_T_2_6_1"].S = "-200000";
             foreach (DataRow menu in D.T.Tables["MainMenu"].Rows)
             {
                 if ((string)menu["ID"] == "KOA050" && (string)menu["KUBUN"] == "KEISAN")
@@ -202,6 +263,9 @@ namespace Tests
             Assert.Equal(300m, D["KOS022_T_1_7_1"].C);
             Assert.Equal(500000m, D["KOA050_T_4_1_2"].C);
             Assert.Equal("先物取引に係る譲渡損失の繰越用", D["KODE07_T_1_3_3"].S);
+            Assert.Equal("損益の通算の計算書・先物取引に係る雑所得等の金額の計算明細書", D["KODE07_T_1_7_4"].S);
+            Assert.Equal(200000m, D["KOA028_T_1_6_2"].C);
+            Assert.Equal(500000m, D["KOA028_T_1_6_1"].C);
         }
 
         [Fact]

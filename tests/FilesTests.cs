@@ -114,10 +114,12 @@ namespace Tests
             D.Save(Path.Combine(_dir, "last"));
 
             DataManager opened = Open(D.FilePath);
-            // KOB133 is added and takes KOB132's slot with KOB130's visibility; KOB132 moves down.
+            // KOB133 is added and takes KOB132's slot with KOB130's visibility; KOB132 and the rows after it move down one.
             Assert.Equal(kob132, (int)Menu(opened, "KOB133")["SORT"]);
             Assert.True((bool)Menu(opened, "KOB133")["VISIBLE"]);
-            Assert.Equal(kob132 + 2, (int)Menu(opened, "KOB132")["SORT"]);
+            Assert.Equal(kob132 + 1, (int)Menu(opened, "KOB132")["SORT"]);
+            int[] sorts = opened.T.Tables["MainMenu"].Select("KUBUN = 'KEISAN'").Select(r => (int)r["SORT"]).ToArray();
+            Assert.Equal(sorts.Length, sorts.Distinct().Count());
         }
 
         [Fact]

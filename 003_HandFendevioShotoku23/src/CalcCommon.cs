@@ -385,15 +385,15 @@ namespace Hand.Fendevio.Shotoku23
                     case "KOS011_T_3_1_13":
                     case "KOS011_T_4_1_11":
                     case "KOS011_T_4_2_11":
-                        // int.Parse throws on decimals or blanks, so those inputs leave the result
-                        // empty and the value is kept as entered.
-                        if (int.Parse(value_) > 100)
+                        // decimal.Parse throws on blanks, so a blank leaves the result empty and
+                        // the value is kept as entered.
+                        if (decimal.Parse(value_) > 100)
                         {
                             ret = "100";
                         }
                         else
                         {
-                            if (int.Parse(value_) < 0)
+                            if (decimal.Parse(value_) < 0)
                             {
                                 ret = "0";
                             }

@@ -124,23 +124,6 @@ namespace Hand.Fendevio.Shotoku23
 				}
 				#endregion - 一号ロ.２号ロ.４号ロ事業用資産の居住用判定 -
 	
-				#region - 雑損失等の金額 -
-
-				// When the two source totals are equal, the sign of KOA027_T_2_7_3 decides the
-				// result. Otherwise the value depends on whether KOA028_T_1_6_2 is zero. That
-				// field is read here before the block below recalculates it, so the value carried
-				// in from the previous calculation is the one used.
-				if( D["KOA027_T_2_7_8"].C == D["KOA027_T_2_7_3"].C )
-				{
-					D["KOA028_T_1_6_1"].C = D["KOA027_T_2_7_3"].C >= 0 ? 0 : -D["KOA027_T_2_7_8"].C;
-				}
-				else
-				{
-					D["KOA028_T_1_6_1"].C = D["KOA028_T_1_6_2"].C == 0 ? 0: -D["KOA027_T_2_7_8"].C;
-				}
-
-				#endregion - 雑損失等の金額 -
-
 				#region - 特定損失額 -
 
 				if( Utility.DataFieldInputCheck( D, "KOA028_T_1_6_2" ) )
@@ -160,6 +143,22 @@ namespace Hand.Fendevio.Shotoku23
 				}
 
 				#endregion - 特定損失額 -
+
+				#region - 雑損失等の金額 -
+
+				// When the two source totals are equal, the sign of KOA027_T_2_7_3 decides the
+				// result. Otherwise the value depends on whether KOA028_T_1_6_2, calculated just
+				// above, is zero.
+				if( D["KOA027_T_2_7_8"].C == D["KOA027_T_2_7_3"].C )
+				{
+					D["KOA028_T_1_6_1"].C = D["KOA027_T_2_7_3"].C >= 0 ? 0 : -D["KOA027_T_2_7_8"].C;
+				}
+				else
+				{
+					D["KOA028_T_1_6_1"].C = D["KOA028_T_1_6_2"].C == 0 ? 0: -D["KOA027_T_2_7_8"].C;
+				}
+
+				#endregion - 雑損失等の金額 -
 
 				#region - 震災関連損失額 -
 
@@ -639,8 +638,7 @@ namespace Hand.Fendevio.Shotoku23
 			  															Utility.NegativeToZero( 短期トール計 - D["KOA028_T_2_3_21"].C  - D["KOA028_T_2_4_21"].C ) );
 				}
 				第５欄控除計 += D["KOA028_T_2_5_21"].C;
-				// Unlike the other column remainders, this one is not clipped at zero.
-				D["KOA028_T_2_5_22"].C = D["KOA028_T_2_5_0"].C - 第５欄控除計;
+				D["KOA028_T_2_5_22"].C = Utility.NegativeToZero( D["KOA028_T_2_5_0"].C - 第５欄控除計 );
 
 				if( Utility.DataFieldInputCheck( D, "KOA028_T_2_6_7" ) )
 				{

@@ -90,10 +90,10 @@ namespace Hand.Fendevio.Shotoku23
             D["KOA050_T_3_1_3"].C = 0;
             break;
         }
-        // Totals and balances are kept only when the value is 2; for 3 the per-year figures are
-        // filled in but these stay zero.
-        D["KOA050_T_3_1_4"].C = (D["KKIHON_T_1_22_1"].I == 2 ? D["KOA050_T_3_1_1"].C + D["KOA050_T_3_1_2"].C + D["KOA050_T_3_1_3"].C : 0);
-        D["KOA050_T_3_1_5"].C = (D["KKIHON_T_1_22_1"].I == 2 ? D["KKIHON_T_3_1_4"].C - D["KOA050_T_3_1_4"].C : 0);
+        // Totals and balances are kept when the value is 2 or 3; the per-year figures are filled
+        // in only for 3, so for 2 the totals stay zero.
+        D["KOA050_T_3_1_4"].C = (D["KKIHON_T_1_22_1"].I >= 2 ? D["KOA050_T_3_1_1"].C + D["KOA050_T_3_1_2"].C + D["KOA050_T_3_1_3"].C : 0);
+        D["KOA050_T_3_1_5"].C = (D["KKIHON_T_1_22_1"].I >= 2 ? D["KKIHON_T_3_1_4"].C - D["KOA050_T_3_1_4"].C : 0);
 
         //（４）山林
         if (D["KKIHON_T_1_22_1"].I == 3)
@@ -108,12 +108,12 @@ namespace Hand.Fendevio.Shotoku23
           D["KOA050_T_3_2_2"].C = 0;
           D["KOA050_T_3_2_3"].C = 0;
         }
-        D["KOA050_T_3_2_4"].C = (D["KKIHON_T_1_22_1"].I == 2 ? D["KOA050_T_3_2_1"].C + D["KOA050_T_3_2_2"].C + D["KOA050_T_3_2_3"].C : 0);
+        D["KOA050_T_3_2_4"].C = (D["KKIHON_T_1_22_1"].I >= 2 ? D["KOA050_T_3_2_1"].C + D["KOA050_T_3_2_2"].C + D["KOA050_T_3_2_3"].C : 0);
 
         // Sums items 1 to 11 of row 4 except item 8, which is used on its own for transfers below.
         decimal s配当譲渡 = D["KODE02_T_1_4_1"].C + D["KODE02_T_1_4_2"].C + D["KODE02_T_1_4_3"].C + D["KODE02_T_1_4_4"].C + D["KODE02_T_1_4_5"].C + D["KODE02_T_1_4_6"].C +
           D["KODE02_T_1_4_7"].C + D["KODE02_T_1_4_9"].C + D["KODE02_T_1_4_10"].C + D["KODE02_T_1_4_11"].C;
-        D["KOA050_T_3_2_5"].C = (D["KKIHON_T_1_22_1"].I == 2 ? s配当譲渡 -  D["KOA050_T_3_2_4"].C : 0);
+        D["KOA050_T_3_2_5"].C = (D["KKIHON_T_1_22_1"].I >= 2 ? s配当譲渡 -  D["KOA050_T_3_2_4"].C : 0);
 
         //（５）譲渡
         if (D["KKIHON_T_1_22_1"].I == 3)
@@ -128,8 +128,8 @@ namespace Hand.Fendevio.Shotoku23
           D["KOA050_T_3_3_2"].C = 0;
           D["KOA050_T_3_3_3"].C = 0;
         }
-        D["KOA050_T_3_3_4"].C = (D["KKIHON_T_1_22_1"].I == 2 ? D["KOA050_T_3_3_1"].C + D["KOA050_T_3_3_2"].C + D["KOA050_T_3_3_3"].C : 0);
-        D["KOA050_T_3_3_5"].C = (D["KKIHON_T_1_22_1"].I == 2 ? D["KODE02_T_1_4_8"].C - D["KOA050_T_3_3_4"].C : 0);
+        D["KOA050_T_3_3_4"].C = (D["KKIHON_T_1_22_1"].I >= 2 ? D["KOA050_T_3_3_1"].C + D["KOA050_T_3_3_2"].C + D["KOA050_T_3_3_3"].C : 0);
+        D["KOA050_T_3_3_5"].C = (D["KKIHON_T_1_22_1"].I >= 2 ? D["KODE02_T_1_4_8"].C - D["KOA050_T_3_3_4"].C : 0);
 
         //4-1　繰越損失額の計算
         if (D["KOA050_T_1_1_1"].C < 0)

@@ -59,9 +59,12 @@ namespace Hand.Fendevio.Shotoku23
 
 				// 事務所数の均等割の額
 				D["KOA212_T_2_1_3"].C = Utility.RoundDown(D["KOA212_T_2_1_2"].C * (decimal)0.055 , 0 );
-				// Row 2_1_4 is always a copy of 2_1_3, which means the minimum taken below always
-				// equals 2_1_3.
-				D["KOA212_T_2_1_4"].C = D["KOA212_T_2_1_3"].C;
+				// Row 2_1_4 is a copy of 2_1_3 unless a limit was entered by hand; the minimum
+				// taken below then caps the amount at that limit.
+				if (Utility.DataFieldInputCheck(D, "KOA212_T_2_1_4"))
+				{
+					D["KOA212_T_2_1_4"].C = D["KOA212_T_2_1_3"].C;
+				}
 				// For example, if 2_1_2 is 1,000, then 2_1_3 is 1,000 * 0.055 = 55, and 2_1_5 is
 				// 2_1_1 plus 55.
 				decimal KABU = System.Math.Min(D["KOA212_T_2_1_3"].C , D["KOA212_T_2_1_4"].C);

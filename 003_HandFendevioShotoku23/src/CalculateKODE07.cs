@@ -152,6 +152,7 @@ namespace Hand.Fendevio.Shotoku23
                 D["KODE07_T_1_3_3"].S =
                     (valA_050 && SeikaUmu > 0) ? "先物取引に係る譲渡損失の繰越用" : "";
                 D["KODE07_T_1_3_4"].S = valB_010 ? "平均課税の計算書" : "";
+                D["KODE07_T_1_5_4"].S = valA_050 ? "先物取引に係る雑所得等の金額の計算明細書" : "";
 
                 D["KODE07_T_1_2_4"].S = (D["KODE07_T_1_1_4"].S != "") ?(
                     (D["KODE07_T_1_3_4"].S != "") ?
@@ -205,9 +206,9 @@ namespace Hand.Fendevio.Shotoku23
                     (D["KODE07_T_1_3_3"].S != "") ? "・" :
                     (D["KODE07_T_1_5_3"].S != "") ? "・" : "") : "";
 
-                // Rows 3, 4 and 7 read the items in column 5 that are assigned just above them.
-                // These assignments must stay ahead of the separator lines that test them.
-                D["KODE07_T_1_5_4"].S = valA_050 ? "先物取引に係る雑所得等の金額の計算明細書" : "";
+                // Rows 3 and 7 read the items in column 5 that are assigned just above them, and
+                // row 4 reads the one assigned with its column 3. These assignments must stay
+                // ahead of the separator lines that test them.
                 D["KODE07_T_1_4_4"].S = (D["KODE07_T_1_3_4"].S != "" &&
                     D["KODE07_T_1_5_4"].S != "" ) ? "・" : "";
 

@@ -18,23 +18,23 @@ namespace Hand.Fendevio.Shotoku23
             {
                 FieldAttribute AtrBuff = FieldAttribute.読出専用;
 
-                // The field in column 2 is read-only when column 1 is "その他" and editable
+                // The field in column 2 is editable when column 1 is "その他" and read-only
                 // otherwise.
                 for (int i = 1; i < 3; i++)
                 {
                     AtrBuff =
                         D["KOS011_T_1_" + Convert.ToString(i) + "_1"].S == "その他"
-                        ? FieldAttribute.読出専用
-                        : FieldAttribute.入力可能;
+                        ? FieldAttribute.入力可能
+                        : FieldAttribute.読出専用;
                     CalcCommon.SetAtrEx(D["KOS011_T_1_" + Convert.ToString(i) + "_2"], AtrBuff);
                 }
 
                 Decimal stable = 0;
                 for (int number = 1; number < 3; number++)
                 {
-                    // Column 2 is cleared whenever the input check passes, so this runs before the
-                    // ratios below, which never read it.
-                    if (Utility.DataFieldInputCheck(D, "KOS011_T_1_" + Convert.ToString(number) + "_2"))
+                    // Column 2 is cleared while it is read-only (column 1 is not "その他"), so this
+                    // runs before the ratios below, which never read it.
+                    if (D["KOS011_T_1_" + Convert.ToString(number) + "_2"].A == FieldAttribute.読出専用)
                     {
                         D["KOS011_T_1_" + Convert.ToString(number) + "_2"].SS = "";
                     }

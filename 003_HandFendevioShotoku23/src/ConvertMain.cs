@@ -165,6 +165,7 @@ namespace Hand.Fendevio.Shotoku23
                     System.IO.StreamReader sr = new System.IO.StreamReader(inStream,
                         System.Text.Encoding.GetEncoding("UTF-8"));
                     MMD.ReadXml(sr);
+                    sr.Close();
 
                     Hand.Fendevio.Lambda.MenuManager.DeleteMenuData(MMD.Tables["MainMenu"], D.T.Tables["MainMenu"]);
                     Hand.Fendevio.Lambda.MenuManager.UpdateMenuData(MMD.Tables["MainMenu"], D.T.Tables["MainMenu"]);
@@ -175,10 +176,9 @@ namespace Hand.Fendevio.Shotoku23
 
                     // 法人町民税に「特定寄附金控除額等に係る所得控除超過額の還付に関する明細書」を追加
                     int ShotokukojogaiNewSort = -1;
-                    // Walks the calculation menu rows in SORT order. Once KOB132 is found it gets
-                    // +2 (one increment in each if), and every later row gets +1, which leaves an
-                    // empty slot at KOB132's old SORT. Example: SORT 5, 6, 7 with KOB132 at 5
-                    // become 7, 7, 8, and the slot at 5 is left open.
+                    // Walks the calculation menu rows in SORT order. KOB132 and every later row
+                    // get +1, which leaves an empty slot at KOB132's old SORT. Example: SORT 5, 6,
+                    // 7 with KOB132 at 5 become 6, 7, 8, and the slot at 5 is left open.
                     DataRow[] checkRows = D.T.Tables["MainMenu"].Select("KUBUN = 'KEISAN'", "SORT");
                     foreach (DataRow row in checkRows)
                     {
@@ -190,7 +190,7 @@ namespace Hand.Fendevio.Shotoku23
                         }
 
                         // 「所得控除」標準算定（個別事業以外）以降は1つ下へ移動
-                        if (ShotokukojogaiNewSort != -1)
+                        else if (ShotokukojogaiNewSort != -1)
                         {
                             row["SORT"] = (int)row["SORT"] + 1;
                         }

@@ -141,6 +141,7 @@ namespace Hand.Fendevio.Shotoku23
             Stream st = asm.GetManifestResourceStream("Hand.Fendevio.Shotoku23.MenuData.xml");
             StreamReader sr = new StreamReader(st, System.Text.Encoding.GetEncoding("UTF-8"));
             mainMenuDataSet.ReadXml(sr);
+            sr.Close();
 
             //スキーマの読込
             st = asm.GetManifestResourceStream("Hand.Fendevio.Shotoku23.Shotoku2011.xsd");
@@ -148,6 +149,7 @@ namespace Hand.Fendevio.Shotoku23
             // The schema must be in T before DBChangeEventEntry hooks the tables and before
             // MainMenu is added beside them.
             _dataManager.T.ReadXmlSchema(sr);
+            sr.Close();
 
             _dataManager.DBChangeEventEntry();
             // T gets a copy of MainMenu, and mainMenuDataSet keeps the menu exactly as read from
@@ -1228,20 +1230,32 @@ namespace Hand.Fendevio.Shotoku23
                         execute_info += Environment.NewLine;
 
                         // WMI returns one Win32_Processor instance per processor, so machines with
-                        // several processors list each one.
-                        ManagementClass mc = new ManagementClass("Win32_Processor");
-                        ManagementObjectCollection moc = mc.GetInstances();
-                        foreach (ManagementObject mo in moc)
+                        // several processors list each one. Mono has no WMI: there the processor
+                        // lines are left out.
+                        try
                         {
-                            execute_info += "Processor Name," + mo["Name"].ToString() + Environment.NewLine;
-                            execute_info += "Processor ClockSpeed," + mo["MaxClockSpeed"].ToString() + Environment.NewLine;
+                            using (ManagementClass mc = new ManagementClass("Win32_Processor"))
+                            using (ManagementObjectCollection moc = mc.GetInstances())
+                            {
+                                foreach (ManagementObject mo in moc)
+                                {
+                                    execute_info += "Processor Name," + mo["Name"].ToString() + Environment.NewLine;
+                                    execute_info += "Processor ClockSpeed," + mo["MaxClockSpeed"].ToString() + Environment.NewLine;
+                                }
+                            }
+                        }
+                        catch (NotImplementedException)
+                        {
                         }
                         execute_info += Environment.NewLine;
                         execute_info += "Resolution,"
                                   + System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width.ToString()
                                   + "×" + System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height.ToString()
                                   + Environment.NewLine;
-                        execute_info += "DPI," + System.Drawing.Graphics.FromHwnd(this.Handle).DpiX.ToString();
+                        using (System.Drawing.Graphics graphics = System.Drawing.Graphics.FromHwnd(this.Handle))
+                        {
+                            execute_info += "DPI," + graphics.DpiX.ToString();
+                        }
 
                         // The clipboard copy holds "&br;" where the message shows line breaks,
                         // which keeps the copied text on one line.
