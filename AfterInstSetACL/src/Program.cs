@@ -122,14 +122,14 @@ namespace AfterInstSetACL
 				#region ApplicationConfig
 				StringBuilder composition = new StringBuilder();
 				string file_tmp = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, file_);
-				string file_tmp_demo = "";
+				string updaterConfigFile = "";
 				if (file_.StartsWith("Uchi20"))
 				{
-					file_tmp_demo = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "FendevioUpdate.exe.config");
+					updaterConfigFile = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "FendevioUpdate.exe.config");
 				}
 				else
 				{
-					file_tmp_demo = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "FendevioUpdate2.exe.config");
+					updaterConfigFile = System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "FendevioUpdate2.exe.config");
 				}
 
 				composition.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
@@ -152,7 +152,7 @@ namespace AfterInstSetACL
 
 				if (!file_tmp.Contains("Demo"))
 				{
-					xmlWriter = new System.IO.StreamWriter(file_tmp_demo, false, System.Text.Encoding.UTF8);
+					xmlWriter = new System.IO.StreamWriter(updaterConfigFile, false, System.Text.Encoding.UTF8);
 					try
 					{
 						xmlWriter.Write(composition);
@@ -181,7 +181,7 @@ namespace AfterInstSetACL
 
 			#region INSTALL_ACL
 
-			bool falseTmp = false;
+			bool folderCreateFailed = false;
 			bool flgACL = false;
 			string tmp = System.IO.Path.Combine(Environment.GetEnvironmentVariable("windir"), "Temp");
 
@@ -204,15 +204,15 @@ namespace AfterInstSetACL
 			}
 
 			StringBuilder szPath = new StringBuilder(4096);
-			string systemPath;
+			string documentsPath;
 			try
 			{
 				SHGetSpecialFolderPath(System.IntPtr.Zero, szPath, 46, false);
-				systemPath = szPath.ToString();
+				documentsPath = szPath.ToString();
 			}
 			catch (System.Exception)
 			{
-				systemPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+				documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 			}
 			
 			try 
@@ -241,23 +241,23 @@ namespace AfterInstSetACL
 					file.Create().Close();
 				}
 
-				string dataFile = string.Empty;
-				string xmlFile = string.Empty;
+				string dataFolder = string.Empty;
+				string xmlFolder = string.Empty;
 
 				try
 				{
 					//魔法陣データフォルダ
-					systemPath = System.IO.Path.Combine(systemPath, "魔法陣");
-					dataFile = System.IO.Path.Combine(systemPath, "魔法陣データ");
-					System.IO.DirectoryInfo dir2 = new System.IO.DirectoryInfo(dataFile);
+					documentsPath = System.IO.Path.Combine(documentsPath, "魔法陣");
+					dataFolder = System.IO.Path.Combine(documentsPath, "魔法陣データ");
+					System.IO.DirectoryInfo dir2 = new System.IO.DirectoryInfo(dataFolder);
 					if (!dir2.Exists)
 					{
 						dir2.Create();
 					}
 
 					//電子申告フォルダ
-					xmlFile = System.IO.Path.Combine(systemPath, "電子申告データ");
-					dir2 = new System.IO.DirectoryInfo(xmlFile);
+					xmlFolder = System.IO.Path.Combine(documentsPath, "電子申告データ");
+					dir2 = new System.IO.DirectoryInfo(xmlFolder);
 					if (!dir2.Exists)
 					{
 						dir2.Create();
@@ -266,39 +266,39 @@ namespace AfterInstSetACL
 				}
 				catch
 				{
-					falseTmp = true;
+					folderCreateFailed = true;
 				}
 
 				//万一ここに作られてはいないとエラー
-				if (falseTmp)
+				if (folderCreateFailed)
 				{
 					try
 					{
 						SHGetSpecialFolderPath(System.IntPtr.Zero, szPath, 46, false);
-						systemPath = szPath.ToString();
+						documentsPath = szPath.ToString();
 					}
 					catch (System.Exception)
 					{
-						systemPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+						documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 					}
 
-					systemPath = System.IO.Path.Combine(systemPath, "魔法陣");
+					documentsPath = System.IO.Path.Combine(documentsPath, "魔法陣");
 
-					SetACLCurrentUser(systemPath);
+					SetACLCurrentUser(documentsPath);
 
-					SetACLEveryOne(systemPath);
+					SetACLEveryOne(documentsPath);
 
 					//魔法陣データフォルダ
-					dataFile = System.IO.Path.Combine(systemPath, "魔法陣データ");
-					System.IO.DirectoryInfo dir3 = new System.IO.DirectoryInfo(dataFile);
+					dataFolder = System.IO.Path.Combine(documentsPath, "魔法陣データ");
+					System.IO.DirectoryInfo dir3 = new System.IO.DirectoryInfo(dataFolder);
 					if (!dir3.Exists)
 					{
 						dir3.Create();
 					}
 
 					//電子申告フォルダ
-					xmlFile = System.IO.Path.Combine(systemPath, "電子申告データ");
-					dir3 = new System.IO.DirectoryInfo(xmlFile);
+					xmlFolder = System.IO.Path.Combine(documentsPath, "電子申告データ");
+					dir3 = new System.IO.DirectoryInfo(xmlFolder);
 					if (!dir3.Exists)
 					{
 						dir3.Create();
@@ -310,20 +310,20 @@ namespace AfterInstSetACL
 
 			string appPath = System.Windows.Forms.Application.StartupPath;
 			SetACL(appPath, "R");
-			SetACL(dataFile, "C");
-			SetACL(xmlFile, "C");
+			SetACL(dataFolder, "C");
+			SetACL(xmlFolder, "C");
 
 			#region ADD_ApplicationConfig
 
 			string exeFile = "";
 			string pat = @"(Hojin|Shotoku|Hotei|Genka|Shohi|Uchi|Sozok).*\.exe\.config";
-			Regex rep = new Regex(pat);
+			Regex exeConfigRegex = new Regex(pat);
 
 			foreach (string fileName in System.IO.Directory.GetFiles(System.Windows.Forms.Application.StartupPath, "*.exe.config", System.IO.SearchOption.TopDirectoryOnly))
 			{
 				exeFile = System.IO.Path.GetFileName(fileName);
 
-				if (rep.IsMatch(exeFile))
+				if (exeConfigRegex.IsMatch(exeFile))
 				{
 					//app.configの書き直し
 					ApplicationConfigWrite(exeFile);
