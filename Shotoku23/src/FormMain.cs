@@ -1217,8 +1217,7 @@ namespace Hand.Fendevio.Shotoku23
                         }
                         break;
                     case "SystemInfo"://システム情報
-                        string execute_info = "";
-                        execute_info = "Shotoku23.exe," + FormVersionInfo.ProgramVersion + Environment.NewLine;
+                        string execute_info = "Shotoku23.exe," + FormVersionInfo.ProgramVersion + Environment.NewLine;
                         execute_info += "Lambda2.dll," + FormVersionInfo.LambdaDLLVersion + Environment.NewLine;
                         execute_info += "Print.dll," + FormVersionInfo.PrintDLLVersion + Environment.NewLine;
                         execute_info += "DenshiMaster2.dll," + FormVersionInfo.DenshiMaster2DLLVersion + Environment.NewLine;
@@ -1266,8 +1265,7 @@ namespace Hand.Fendevio.Shotoku23
                         break;
                     case "目次"://目次(Pdfを開く)
                         // Position 0 opens the help PDF without jumping to a form's section.
-                        int tempPosition = 0;
-                        Lambda.ShowHelp.ShowPDFHelp(tempPosition);
+                        Lambda.ShowHelp.ShowPDFHelp(0);
                         break;
                     case "青色決算書_一般_三頁(KOA213)":
                         // Debug forms use KUBUN "DEBUG". Their window names, such as
@@ -1890,212 +1888,212 @@ namespace Hand.Fendevio.Shotoku23
                     if (sender is FormMDIBase)
                     {
                         FormMDIBase mdi_ = sender as FormMDIBase;
-                        // Each window name maps to a number passed as is to ShowPDFHelp. Windows
-                        // sharing a number open the same help spot.
+                        // Each window name maps to its help page constant in ShotokuHelp. Windows
+                        // sharing a page open the same help spot.
                         switch (mdi_.Name)
                         {
                             case "KKIHON_KIHON":
-                                Lambda.ShowHelp.ShowPDFHelp(143);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KKIHON);
                                 break;
                             case "KZKIHO_KIHON":
-                                Lambda.ShowHelp.ShowPDFHelp(147);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZKIHO);
                                 break;
                             case "KZDAIR_KIHON":
-                                Lambda.ShowHelp.ShowPDFHelp(149);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZDAIR);
                                 break;
                             case "KZTMP1_KIHON":
-                                Lambda.ShowHelp.ShowPDFHelp(151);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZTMP1);
                                 break;
                             case "KZTMP2_KIHON":
-                                Lambda.ShowHelp.ShowPDFHelp(159);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KZTMP2);
                                 break;
                             case "KOA011_SINKOKU":
                             case "KOA012_SINKOKU":
                             case "KOA013_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(167);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA011);
                                 break;
                             case "KOA021_SINKOKU":
                             case "KOA022_SINKOKU":
                             case "KOA023_SINKOKU":
                             case "KOA024_SINKOKU":
                             case "KOA025_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(181);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA021);
                                 break;
                             case "KOA026_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(197);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA026);
                                 break;
                             case "KOA027_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(207);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA027);
                                 break;
                             case "KOA028_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(211);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA028);
                                 break;
                             case "KOA128_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(215);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA128);
                                 break;
                             case "KOA029_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(221);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA029);
                                 break;
                             case "KOA080_SINKOKU":
-                                Lambda.ShowHelp.ShowPDFHelp(203);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA080);
                                 break;
                             case "KOA211_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(228);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA211);
                                 break;
                             case "KOA212_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(232);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA212);
                                 break;
                             case "KOA213_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(236);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA213);
                                 break;
                             case "KOA214_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(240);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA214);
                                 break;
                             case "KOA241_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(244);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA241);
                                 break;
                             case "KOA242_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(246);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA242);
                                 break;
                             case "KOA243_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(250);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA243);
                                 break;
                             case "KOA244_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(254);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA244);
                                 break;
                             case "KOA221_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(258);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA221);
                                 break;
                             case "KOA222_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(260);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA222);
                                 break;
                             case "KOA223_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(264);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA223);
                                 break;
                             case "KOA224_KESSAN":
-                                Lambda.ShowHelp.ShowPDFHelp(266);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA224);
                                 break;
                             case "KOA111_SYUSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(268);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA111);
                                 break;
                             case "KOA112_SYUSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(272);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA112);
                                 break;
                             case "KOA121_SYUSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(276);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA121);
                                 break;
                             case "KOA122_SYUSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(280);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA122);
                                 break;
                             case "KOA131_SYUSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(284);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA131);
                                 break;
                             case "KOA132_SYUSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(288);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA132);
                                 break;
                             case "KOB060_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(292);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB060);
                                 break;
                             case "KOB560_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(294);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB560);
                                 break;
                             case "KOB050_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(296);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB050);
                                 break;
                             case "KOB010_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(300);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB010);
                                 break;
                             case "KOB131_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(304);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB131);
                                 break;
                             case "KOB133_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(310);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB133);
                                 break;
                             case "KOB132_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(312);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB132);
                                 break;
                             case "KOC081_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(314);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC081);
                                 break;
                             case "KOC082_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(318);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC082);
                                 break;
                             case "KOC111_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(314);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC111);
                                 break;
                             case "KOC112_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(318);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC112);
                                 break;
                             case "KOA090_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(322);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA090);
                                 break;
                             case "KOA070_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(322);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA070);
                                 break;
                             case "KOB550_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(326);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOB550);
                                 break;
                             case "KOA050_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(328);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOA050);
                                 break;
                             case "KOS011_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(330);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOS011);
                                 break;
                             case "KOS012_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(334);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOS012);
                                 break;
                             case "KOS021_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(336);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOS021);
                                 break;
                             case "KOS022_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(338);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOS022);
                                 break;
                             case "KOC050_KEISAN":
                             case "KOC051_KEISAN":
                             case "KOC052_KEISAN":
-                                Lambda.ShowHelp.ShowPDFHelp(340);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOC050);
                                 break;
                             case "DKIHON_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(352);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_DKIHON);
                                 break;
                             case "TEA060_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(354);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_TEA060);
                                 break;
                             case "KOE010_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(356);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE010);
                                 break;
                             case "KOE020_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(358);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE020);
                                 break;
                             case "KOE030_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(360);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE030);
                                 break;
                             case "KOE040_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(362);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE040);
                                 break;
                             case "KOE050_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(364);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE050);
                                 break;
                             case "KOE060_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(366);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE060);
                                 break;
                             case "KOE070_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(368);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE070);
                                 break;
                             case "KOE080_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(370);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE080);
                                 break;
                             case "KOE090_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(372);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE090);
                                 break;
                             case "KOE100_DENSHI":
-                                Lambda.ShowHelp.ShowPDFHelp(374);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOE100);
                                 break;
                             case "KOF010_NOUFUK":
-                                Lambda.ShowHelp.ShowPDFHelp(382);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOF010);
                                 break;
                             case "KOF020_NOUFUK":
-                                Lambda.ShowHelp.ShowPDFHelp(378);
+                                Lambda.ShowHelp.ShowPDFHelp(ShotokuHelp.HP_TABLE_KOF020);
                                 break;
                             // Windows not listed, including debug forms, open no help on F1.
                             default:
@@ -2354,9 +2352,7 @@ namespace Hand.Fendevio.Shotoku23
         /// </summary>
         private List<string> NotDeleteListItems(string fieldName_)
         {
-            List<string> items = new List<string>();
-
-            return items;
+            return new List<string>();
         }
 
         #region FormMain固有のメソッド
@@ -2406,7 +2402,7 @@ namespace Hand.Fendevio.Shotoku23
             {
                 // These are the first values of a new 基本情報 form. X_SHINKOKUKBNkubunCD = 1 is the
                 // 通常 filing type, which SetMenuList reads through GetShinkokuKubun.
-                _dataManager["X_SHINKOKUKBNkubunCD"].I = 1;    //通常
+                _dataManager["X_SHINKOKUKBNkubunCD"].I = (int)ShinkokuKubunCD.通常;    //通常
                 _dataManager["KKIHON_T_1_15_1"].SS = "0"; //所得所得からチェックしない
                 _dataManager["KKIHON_T_1_21_1"].SS = "確定";
                 _dataManager["X_KKIHON_T_1_22_1"].SS = "1";
@@ -2643,18 +2639,18 @@ namespace Hand.Fendevio.Shotoku23
             try
             {
                 //Office1の行
-                List<string> line = new List<string>();
+                List<string> office1Lines = new List<string>();
                 //Nameの行
-                List<string> line2 = new List<string>();
+                List<string> nameLines = new List<string>();
                 //Office3の行
-                List<string> line3 = new List<string>();
+                List<string> office3Lines = new List<string>();
                 // The file is read with code page 932 (Shift_JIS).
                 using (StreamReader sr = new StreamReader(Application.StartupPath + "\\" + file_name,
                                                           System.Text.Encoding.GetEncoding(932)))
                 {
-                    bool line1Flag = default(bool);
-                    bool line2Flag = default(bool);
-                    bool line3Flag = default(bool);
+                    bool isOffice1 = default(bool);
+                    bool isName = default(bool);
+                    bool isOffice3 = default(bool);
                     while (!sr.EndOfStream)
                     {
                         string lineStr = sr.ReadLine();
@@ -2663,38 +2659,38 @@ namespace Hand.Fendevio.Shotoku23
                         switch (lineStr)
                         {
                             case "***Name***":
-                                line1Flag = false;
-                                line2Flag = true;
-                                line3Flag = false;
+                                isOffice1 = false;
+                                isName = true;
+                                isOffice3 = false;
                                 continue;
                             case "***Office1***":
-                                line1Flag = true;
-                                line2Flag = false;
-                                line3Flag = false;
+                                isOffice1 = true;
+                                isName = false;
+                                isOffice3 = false;
                                 continue;
                             case "***Office2***":
-                                line1Flag = false;
-                                line2Flag = false;
-                                line3Flag = false;
+                                isOffice1 = false;
+                                isName = false;
+                                isOffice3 = false;
                                 continue;
                             case "***Office3***":
-                                line1Flag = false;
-                                line2Flag = false;
-                                line3Flag = true;
+                                isOffice1 = false;
+                                isName = false;
+                                isOffice3 = true;
                                 continue;
                         }
 
-                        if (line1Flag)
+                        if (isOffice1)
                         {
-                            line.Add(lineStr);
+                            office1Lines.Add(lineStr);
                         }
-                        else if (line2Flag)
+                        else if (isName)
                         {
-                            line2.Add(lineStr);
+                            nameLines.Add(lineStr);
                         }
-                        else if (line3Flag)
+                        else if (isOffice3)
                         {
-                            line3.Add(lineStr);
+                            office3Lines.Add(lineStr);
                         }
                     }
                 }
@@ -2702,53 +2698,53 @@ namespace Hand.Fendevio.Shotoku23
 
 
                 //(1)
-                if (line.Count > 0)
+                if (office1Lines.Count > 0)
                 {
                     // Lines are processed from last to first, so the first line in the file is
                     // written last. Empty lines are skipped.
-                    for (var i = line.Count - 1; 0 <= i; i += -1)
+                    for (var i = office1Lines.Count - 1; 0 <= i; i += -1)
                     {
-                        string area3Code = line[i];
+                        string adr = office1Lines[i];
 
-                        if (area3Code != string.Empty)
+                        if (adr != string.Empty)
                         {
                             // Each line goes into cell [0,0] of the KZKIHO_T_1_1_2 list, and the
                             // list is then assigned back. The ***Office1*** lines go to
                             // KZKIHO_T_1_1_2, ***Office3*** to KZKIHO_T_1_1_4 and ***Name*** to
                             // KZKIHO_T_1_1_5.
-                            string[,] area3Codes = _dataManager["KZKIHO_T_1_1_2"].L[(DataRow)null];
-                            area3Codes[0, 0] = area3Code;
-                            _dataManager["KZKIHO_T_1_1_2"].L[(DataRow)null] = area3Codes;
+                            string[,] adrs = _dataManager["KZKIHO_T_1_1_2"].L[(DataRow)null];
+                            adrs[0, 0] = adr;
+                            _dataManager["KZKIHO_T_1_1_2"].L[(DataRow)null] = adrs;
                         }
                     }
                 }
 
                 //(2)
-                if (line3.Count > 0)
+                if (office3Lines.Count > 0)
                 {
-                    for (var i = line3.Count - 1; 0 <= i; i += -1)
+                    for (var i = office3Lines.Count - 1; 0 <= i; i += -1)
                     {
-                        string nm = line3[i];
-                        if (nm != string.Empty)
+                        string katagaki = office3Lines[i];
+                        if (katagaki != string.Empty)
                         {
-                            string[,] nms = _dataManager["KZKIHO_T_1_1_4"].L[(DataRow)null];
-                            nms[0, 0] = nm;
-                            _dataManager["KZKIHO_T_1_1_4"].L[(DataRow)null] = nms;
+                            string[,] katagakis = _dataManager["KZKIHO_T_1_1_4"].L[(DataRow)null];
+                            katagakis[0, 0] = katagaki;
+                            _dataManager["KZKIHO_T_1_1_4"].L[(DataRow)null] = katagakis;
                         }
                     }
                 }
 
                 //(3)
-                if (line2.Count > 0)
+                if (nameLines.Count > 0)
                 {
-                    for (var i = line2.Count - 1; 0 <= i; i += -1)
+                    for (var i = nameLines.Count - 1; 0 <= i; i += -1)
                     {
-                        string katagaki = line2[i];
-                        if (katagaki != string.Empty)
+                        string nm = nameLines[i];
+                        if (nm != string.Empty)
                         {
-                            string[,] katagakis = _dataManager["KZKIHO_T_1_1_5"].L[(DataRow)null];
-                            katagakis[0, 0] = katagaki;
-                            _dataManager["KZKIHO_T_1_1_5"].L[(DataRow)null] = katagakis;
+                            string[,] nms = _dataManager["KZKIHO_T_1_1_5"].L[(DataRow)null];
+                            nms[0, 0] = nm;
+                            _dataManager["KZKIHO_T_1_1_5"].L[(DataRow)null] = nms;
                         }
                     }
                 }
@@ -3069,7 +3065,7 @@ namespace Hand.Fendevio.Shotoku23
             this.messageSetting1.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting1.Button")));
             this.messageSetting1.CancelButton = "SHOTOKU001No";
             this.messageSetting1.CheckBoxText = "";
-            this.messageSetting1.IconType = (Hand.Fendevio.Lambda.MessageIconType)3;
+            this.messageSetting1.IconType = Hand.Fendevio.Lambda.MessageIconType.Question;
             this.messageSetting1.ID = "SHOTOKU001";
             this.messageSetting1.MessageDetail = "";
             this.messageSetting1.MessageMain = "金融機関の入力内容はクリアされます\r\nよろしいですか？";
@@ -3081,7 +3077,7 @@ namespace Hand.Fendevio.Shotoku23
             this.messageSetting2.Button = ((System.Collections.Generic.List<string>)(resources.GetObject("messageSetting2.Button")));
             this.messageSetting2.CancelButton = "SHOTOKU002No";
             this.messageSetting2.CheckBoxText = "";
-            this.messageSetting2.IconType = (Hand.Fendevio.Lambda.MessageIconType)3;
+            this.messageSetting2.IconType = Hand.Fendevio.Lambda.MessageIconType.Question;
             this.messageSetting2.ID = "SHOTOKU002";
             this.messageSetting2.MessageDetail = "";
             this.messageSetting2.MessageMain = "郵便局の入力内容はクリアされます\r\nよろしいですか？";

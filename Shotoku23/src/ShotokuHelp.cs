@@ -446,19 +446,18 @@ namespace Hand.Fendevio.Shotoku23
             {
                 base.onJyokenZero += new JyokenZero(this.Zero);
                 base.onJudgeJyoken += new judgeJyoken(this.JyokenPrint);
-                String str = id_;
                 // Only the exact ID "KOA222" loads rows and sets IsBesshi. For any other ID,
                 // DataRows stays as the base sets it and IsBesshi stays false.
                 switch (id_)
                 {
                     case "KOA222":
-                        if (str != null)
+                        if (id_ != null)
                         {
                             // More than 15 rows moves the list to the continuation page built by
                             // DrawFUDOU. The main page then prints only a reference marker.
-                            IsBesshi = (PrintUtility.RecordCount(dm_.T.Tables[str + "1"], string.Empty) > 15);
+                            IsBesshi = (PrintUtility.RecordCount(dm_.T.Tables[id_ + "1"], string.Empty) > 15);
                             base.DataRows = new DataRow[1][];
-                            base.DataRows[0] = dm_.T.Tables[str + "1"].Select(string.Empty, "VIEWIDX");
+                            base.DataRows[0] = dm_.T.Tables[id_ + "1"].Select(string.Empty, "VIEWIDX");
                         }
                         break;
                 }
@@ -595,42 +594,41 @@ namespace Hand.Fendevio.Shotoku23
 
             public DrawKOA003(string id_, string printdll_, DataManager dm_) : base(id_, printdll_, dm_)
             {
-                string str = id_.Substring(0, 6);
+                string formId = id_.Substring(0, 6);
                 base.DataRows = new DataRow[1][];
-                base.DataRows[0] = dm_.T.Tables[str + "1"].Select(string.Empty, "VIEWIDX");
-                RecordCount = PrintUtility.RecordCount(dm_.T.Tables[str + "1"], string.Empty);
+                base.DataRows[0] = dm_.T.Tables[formId + "1"].Select(string.Empty, "VIEWIDX");
+                RecordCount = PrintUtility.RecordCount(dm_.T.Tables[formId + "1"], string.Empty);
                 // 別紙表示
-                IsBetto = ((dm_[(object)string.Format("{0}_T_1_2_2", str)].C + dm_[(object)string.Format("{0}_T_1_6_1", str)].C) != 0M);
+                IsBetto = ((dm_[string.Format("{0}_T_1_2_2", formId)].C + dm_[string.Format("{0}_T_1_6_1", formId)].C) != 0M);
                 // When the aggregated entry is printed, it takes one extra row after the table
                 // rows. This extra row counts toward both the overflow limit and the page count.
-                int idx = IsBetto ? (RecordCount + 1) : RecordCount;
+                int rowCount = IsBetto ? (RecordCount + 1) : RecordCount;
 
-                String str2 = id_;
                 switch (id_)
                 {
                     // 行数が１１行を超えたとき、別紙に回す
                     case "KOA213": case "KOA243":
-                        if (str2 != null)
+                        if (id_ != null)
                         {
-                            IsBesshi = (idx > 11);
+                            IsBesshi = (rowCount > 11);
                         }
                         break;
                     // 行数が１２行を超えたとき、別紙に回す
                     case "KOA223":
-                        if (str2 != null)
+                        if (id_ != null)
                         {
-                            IsBesshi = (idx > 12);
+                            IsBesshi = (rowCount > 12);
                         }
                         break;
 
                     // 別紙は２１行ごとに改ページ
                     case "KOA213_1": case "KOA243_1": case "KOA223_1":
-                        if (str2 != null)
+                        if (id_ != null)
                         {
                             IsBesshi = false;
                             // Continuation pages hold 21 rows each, so this rounds up: 21 rows
                             // gives 1 page, 22 rows gives 2, and 0 rows gives 0.
-                            base.MaxPageNo = (((idx + (this._BesshiRow - 1)) / this._BesshiRow));
+                            base.MaxPageNo = (((rowCount + (this._BesshiRow - 1)) / this._BesshiRow));
                         }
                         break;
                     default:
@@ -726,7 +724,7 @@ namespace Hand.Fendevio.Shotoku23
             }
             private void ProcessBetto(ref OutRecClass outrec_, DataManager dm_)
             {
-                switch (((string)outrec_.FieldName.Column))
+                switch ((outrec_.FieldName.Column))
                 {
                     case "C1":
                         outrec_.Text[0] = string.Format("{0}\n{1}", dm_[outrec_.FieldName.タグ名 + "_T_1_1_1"].S, dm_[outrec_.FieldName.タグ名 + "_T_1_1_2"].S);
@@ -828,10 +826,10 @@ namespace Hand.Fendevio.Shotoku23
                 string tbl_name = "KOA2221";
                 base.DataRows = new DataRow[1][];
                 base.DataRows[0] = dm_.T.Tables[tbl_name].Select(string.Empty, "VIEWIDX");
-                int idx = PrintUtility.RecordCount(dm_.T.Tables[tbl_name], string.Empty);
+                int rowCount = PrintUtility.RecordCount(dm_.T.Tables[tbl_name], string.Empty);
                 // Rounds the row count up to whole pages of 20 rows. For example, 41 rows gives 3
                 // pages.
-                base.MaxPageNo = (((idx + (this._row - 1)) / this._row));
+                base.MaxPageNo = (((rowCount + (this._row - 1)) / this._row));
 
                 base.onJudgeJyoken += new judgeJyoken(this.JyokenPrint);
             }
