@@ -280,8 +280,7 @@ namespace Hand.Fendevio.Shotoku23
                     case "KOA024_T_10_1_12":
                         // The value is truncated at digit position 4 before the cap is checked;
                         // only the cap itself is formatted with thousands separators.
-                        decimal yun = Utility.RoundDown(decimal.Parse(value_), 4);
-                        ret = yun.ToString();
+                        ret = Utility.RoundDown(decimal.Parse(value_), 4).ToString();
                         if (decimal.Parse(ret) > 480000)
                         {
                             ret = "480,000";
@@ -290,8 +289,7 @@ namespace Hand.Fendevio.Shotoku23
 
                     //地震保険料の金額に係る控除額-(旧長期損害保険料の金額)
                     case "KOA024_T_10_1_13":
-                        decimal gun = Utility.RoundDown(decimal.Parse(value_), 4);
-                        ret = gun.ToString();
+                        ret = Utility.RoundDown(decimal.Parse(value_), 4).ToString();
                         if (decimal.Parse(ret) > 380000)
                         {
                             ret = "380,000";
@@ -306,8 +304,7 @@ namespace Hand.Fendevio.Shotoku23
                     case "KOA029_T_2_1_13":
                         // These fields are only truncated, not capped, so the truncated value is
                         // always returned, even when it is unchanged.
-                        decimal hoshiu = Utility.RoundDown(decimal.Parse(value_), 4);
-                        ret = hoshiu.ToString();
+                        ret = Utility.RoundDown(decimal.Parse(value_), 4).ToString();
                         break;
                     case "KOA025_T_6_1_8":
                         if (decimal.Parse(value_) > 4000)
@@ -339,8 +336,7 @@ namespace Hand.Fendevio.Shotoku23
                     case "KOA029_T_3_3_3":
                         // This group truncates at position 3 rather than 4, which gives a coarser
                         // rounding unit than the insurance fields above.
-                        decimal aga = Utility.RoundDown(decimal.Parse(value_), 3);
-                        ret = aga.ToString();
+                        ret = Utility.RoundDown(decimal.Parse(value_), 3).ToString();
                         break;
 
                     case "KOA025_T_6_1_15":
@@ -413,10 +409,10 @@ namespace Hand.Fendevio.Shotoku23
         {
             // The calc value is blanked and restored around setting SC to "1", so assigning it
             // again presents a change even though the value is the same.
-            string func1 = D["KKIHON_T_0_0_CALC"].S;
+            string calcValue = D["KKIHON_T_0_0_CALC"].S;
             D["KKIHON_T_0_0_CALC"].SS = "";
             D["KKIHON_T_0_0_CALC"].SC = "1";
-            D["KKIHON_T_0_0_CALC"].SS = func1;
+            D["KKIHON_T_0_0_CALC"].SS = calcValue;
         }
 
         /// <summary>

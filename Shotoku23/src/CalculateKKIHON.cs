@@ -17,7 +17,7 @@ namespace Hand.Fendevio.Shotoku23
 			FieldAttribute fieldAttribute = FieldAttribute.Source; //変数宣言
 			try
 			{
-				DateTime dateTime = Utility.WarekiToDateTime("昭和", "17", "1", "1");
+				DateTime rojinBaseDay = Utility.WarekiToDateTime("昭和", "17", "1", "1");
 				for (int i = 3; i < 3 + Table_KKIHON.KKIHON_FUYOSINZOKU_COUNT; i++) //扶養親族欄
 				{
 					string era = D["KKIHON_T_2_3_" + Convert.ToString(i)].S; //変数宣言
@@ -36,7 +36,7 @@ namespace Hand.Fendevio.Shotoku23
 						try
 						{
 							DateTime dt = Utility.WarekiToDateTime(era, yy, mm, dd); //変数宣言
-							fieldAttribute = (dt <= dateTime) ? FieldAttribute.Source : FieldAttribute.Edit;
+							fieldAttribute = (dt <= rojinBaseDay) ? FieldAttribute.Source : FieldAttribute.Edit;
 						}
 						catch (Exception) //日付選択エラーの場合
 						{
@@ -77,21 +77,21 @@ namespace Hand.Fendevio.Shotoku23
 				// Only the text before the first full-width colon is kept as the code; with no
 				// colon the whole string is kept, and Split never returns an empty array, so the
 				// length check always passes.
-				string[] text3 = D["KKIHON_T_1_5_3"].S.Split(new char[]
+				string[] cityParts = D["KKIHON_T_1_5_3"].S.Split(new char[]
 				{
 					'：' //「：」で分割
 				}); //変数宣言
-				D["KKIHON_T_1_5_4"].SS = (text3.Length > 0) ? text3[0] : "";
-				text3 = D["KKIHON_T_1_9_3"].S.Split(new char[]
+				D["KKIHON_T_1_5_4"].SS = (cityParts.Length > 0) ? cityParts[0] : "";
+				cityParts = D["KKIHON_T_1_9_3"].S.Split(new char[]
 				{
 					'：' //「：」で分割
 				});
-				D["KKIHON_T_1_9_4"].SS = (text3.Length > 0) ? text3[0] : "";
-				text3 = D["KKIHON_T_1_12_3"].S.Split(new char[]
+				D["KKIHON_T_1_9_4"].SS = (cityParts.Length > 0) ? cityParts[0] : "";
+				cityParts = D["KKIHON_T_1_12_3"].S.Split(new char[]
 				{
 					'：' //「：」で分割
 				});
-				D["KKIHON_T_1_12_4"].SS = (text3.Length > 0) ? text3[0] : "";
+				D["KKIHON_T_1_12_4"].SS = (cityParts.Length > 0) ? cityParts[0] : "";
 				// Any value other than 住所地で申告 takes the second address block, the one in rows 8 to
 				// 11.
 				if (D["KKIHON_T_1_2_2"].S == @"住所地で申告")
@@ -124,12 +124,12 @@ namespace Hand.Fendevio.Shotoku23
 				D["KKIHON_T_2_4_1"].SS = D["X_BIRTHDAYyy"].S;
 				D["KKIHON_T_2_5_1"].SS = D["X_BIRTHDAYmm"].S;
 				D["KKIHON_T_2_6_1"].SS = D["X_BIRTHDAYdd"].S;
-				string text4 = D["KKIHON_T_2_3_1"].S; //変数宣言
-				string text2 = D["KKIHON_T_2_4_1"].S; //変数宣言
-				string text = D["KKIHON_T_2_5_1"].S; //変数宣言
-				string text5 = D["KKIHON_T_2_6_1"].S; //変数宣言
+				string birthEra = D["KKIHON_T_2_3_1"].S; //変数宣言
+				string birthYy = D["KKIHON_T_2_4_1"].S; //変数宣言
+				string birthMm = D["KKIHON_T_2_5_1"].S; //変数宣言
+				string birthDd = D["KKIHON_T_2_6_1"].S; //変数宣言
 				//■納税者
-				if (string.IsNullOrEmpty(text4) || string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text5) || text2 == @"0" || text == @"0" || text5 == @"0") //昭和22年4月2日以降判定　明確でない場合
+				if (string.IsNullOrEmpty(birthEra) || string.IsNullOrEmpty(birthYy) || string.IsNullOrEmpty(birthMm) || string.IsNullOrEmpty(birthDd) || birthYy == @"0" || birthMm == @"0" || birthDd == @"0") //昭和22年4月2日以降判定　明確でない場合
 				{
 					D["KKIHON_T_2_7_1"].SS = @"0";
 				}
@@ -137,7 +137,7 @@ namespace Hand.Fendevio.Shotoku23
 				{
 					try
 					{
-						DateTime dt = Utility.WarekiToDateTime(text4, text2, text, text5); //変数宣言
+						DateTime dt = Utility.WarekiToDateTime(birthEra, birthYy, birthMm, birthDd); //変数宣言
 						if (dt <= Utility.WarekiToDateTime(@"昭和", @"22", @"4", @"2"))
 						{
 							D["KKIHON_T_2_7_1"].SS = @"1";
@@ -153,13 +153,13 @@ namespace Hand.Fendevio.Shotoku23
 					}
 				}
 				//■配偶者
-				text4 = D["KKIHON_T_2_3_2"].S;
-				text2 = D["KKIHON_T_2_4_2"].S;
-				text = D["KKIHON_T_2_5_2"].S;
-				text5 = D["KKIHON_T_2_6_2"].S;
+				birthEra = D["KKIHON_T_2_3_2"].S;
+				birthYy = D["KKIHON_T_2_4_2"].S;
+				birthMm = D["KKIHON_T_2_5_2"].S;
+				birthDd = D["KKIHON_T_2_6_2"].S;
 				// The spouse is only 老人 or 一般; 老親等 and the 年少 and 特定 categories apply to dependant
 				// rows only.
-				if (string.IsNullOrEmpty(text4) || string.IsNullOrEmpty(text2) || string.IsNullOrEmpty(text) || string.IsNullOrEmpty(text5) || text2 == @"0" || text == @"0" || text5 == @"0") //昭和17年1月1日以前判定　明確でない場合
+				if (string.IsNullOrEmpty(birthEra) || string.IsNullOrEmpty(birthYy) || string.IsNullOrEmpty(birthMm) || string.IsNullOrEmpty(birthDd) || birthYy == @"0" || birthMm == @"0" || birthDd == @"0") //昭和17年1月1日以前判定　明確でない場合
 				{
 					D["KKIHON_T_2_8_2"].SS = "";
 				}
@@ -167,8 +167,8 @@ namespace Hand.Fendevio.Shotoku23
 				{
 					try
 					{
-						DateTime dt = Utility.WarekiToDateTime(text4, text2, text, text5); //変数宣言
-						if (dt <= dateTime)
+						DateTime dt = Utility.WarekiToDateTime(birthEra, birthYy, birthMm, birthDd); //変数宣言
+						if (dt <= rojinBaseDay)
 						{
 							D["KKIHON_T_2_8_2"].SS = @"老人";
 						}
@@ -182,18 +182,18 @@ namespace Hand.Fendevio.Shotoku23
 						D["KKIHON_T_2_8_2"].SS = "";
 					}
 				}
-				DateTime value = Utility.WarekiToDateTime(@"昭和", @"64", @"1", @"2"); //変数宣言
-				DateTime dateTime2 = Utility.WarekiToDateTime(@"平成", @"5", @"1", @"1"); //変数宣言
-				DateTime dateTime3 = Utility.WarekiToDateTime(@"平成", @"8", @"1", @"2"); //変数宣言
+				DateTime tokuteiFrom = Utility.WarekiToDateTime(@"昭和", @"64", @"1", @"2"); //変数宣言
+				DateTime tokuteiTo = Utility.WarekiToDateTime(@"平成", @"5", @"1", @"1"); //変数宣言
+				DateTime nenshoFrom = Utility.WarekiToDateTime(@"平成", @"8", @"1", @"2"); //変数宣言
 				// Dependant rows start at row 3; rows 1 and 2 hold the filer and the spouse, so
 				// every dependant loop runs from 3 to 3 + KKIHON_FUYOSINZOKU_COUNT - 1.
 				for (int j = 3; j < 3 + Table_KKIHON.KKIHON_FUYOSINZOKU_COUNT; j++)
 				{
-					string era2 = D["KKIHON_T_2_3_" + Convert.ToString(j)].S; //変数宣言
-					string yy2 = D["KKIHON_T_2_4_" + Convert.ToString(j)].S; //変数宣言
-					string mm2 = D["KKIHON_T_2_5_" + Convert.ToString(j)].S; //変数宣言
-					string dd2 = D["KKIHON_T_2_6_" + Convert.ToString(j)].S; //変数宣言
-					if (string.IsNullOrEmpty(era2) || string.IsNullOrEmpty(yy2) || string.IsNullOrEmpty(mm2) || string.IsNullOrEmpty(dd2) || yy2 == @"0" || mm2 == @"0" || dd2 == @"0") //年少（1996/1/2）以降、特定（1993/1/1 ～　1989/1/2）判定　明確でない場合
+					string era = D["KKIHON_T_2_3_" + Convert.ToString(j)].S; //変数宣言
+					string yy = D["KKIHON_T_2_4_" + Convert.ToString(j)].S; //変数宣言
+					string mm = D["KKIHON_T_2_5_" + Convert.ToString(j)].S; //変数宣言
+					string dd = D["KKIHON_T_2_6_" + Convert.ToString(j)].S; //変数宣言
+					if (string.IsNullOrEmpty(era) || string.IsNullOrEmpty(yy) || string.IsNullOrEmpty(mm) || string.IsNullOrEmpty(dd) || yy == @"0" || mm == @"0" || dd == @"0") //年少（1996/1/2）以降、特定（1993/1/1 ～　1989/1/2）判定　明確でない場合
 					{
 						D["KKIHON_T_2_8_" + Convert.ToString(j)].SS = "";
 					}
@@ -201,17 +201,17 @@ namespace Hand.Fendevio.Shotoku23
 					{
 						try
 						{
-							DateTime dt = Utility.WarekiToDateTime(era2, yy2, mm2, dd2); //変数宣言
+							DateTime dt = Utility.WarekiToDateTime(era, yy, mm, dd); //変数宣言
 							// The checks run in order: born on or after 平成8年1月2日 is 年少, then a
 							// birth between 昭和64年1月2日 and 平成5年1月1日 inclusive is 特定, and anything
 							// else, including births before 昭和64年1月2日, falls to 一般.
-							if (dt >= dateTime3)
+							if (dt >= nenshoFrom)
 							{
 								// This writes through S rather than SS, unlike the branches that
 								// clear the row.
 								D["KKIHON_T_2_8_" + Convert.ToString(j)].S = @"年少";
 							}
-							else if (dateTime2 >= dt && dt >= value)
+							else if (tokuteiTo >= dt && dt >= tokuteiFrom)
 							{
 								D["KKIHON_T_2_8_" + Convert.ToString(j)].S = @"特定";
 							}
@@ -229,7 +229,7 @@ namespace Hand.Fendevio.Shotoku23
 				//■所得金額
 				for (int k = 0; k < Table_KKIHON.KKIHON_FUYOSINZOKU_COUNT; k++)
 				{
-					decimal value2 = 0m; //変数宣言
+					decimal fuyoKojogaku = 0m; //変数宣言
 					string s;
 					// A category outside the five listed, including an empty one, leaves the
 					// amount at 0; 年少 also gives 0 but is named on its own.
@@ -245,30 +245,30 @@ namespace Hand.Fendevio.Shotoku23
 									{
 										if (s == @"年少")
 										{
-											value2 = 0m;
+											fuyoKojogaku = 0m;
 										}
 									}
 									else
 									{
-										value2 = 580000m;
+										fuyoKojogaku = 580000m;
 									}
 								}
 								else
 								{
-									value2 = 480000m;
+									fuyoKojogaku = 480000m;
 								}
 							}
 							else
 							{
-								value2 = 630000m;
+								fuyoKojogaku = 630000m;
 							}
 						}
 						else
 						{
-							value2 = 380000m;
+							fuyoKojogaku = 380000m;
 						}
 					}
-					D["KKIHON_T_2_10_" + Convert.ToString(3 + k)].C = value2;
+					D["KKIHON_T_2_10_" + Convert.ToString(3 + k)].C = fuyoKojogaku;
 				}
 				// The total is reset first because += would otherwise add to the value left from
 				// an earlier run; with every row empty it stays 0.

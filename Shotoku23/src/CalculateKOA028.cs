@@ -34,48 +34,48 @@ namespace Hand.Fendevio.Shotoku23
 				// (PROTECT) for blue returns and editable (WHITE) for white ones, and the second
 				// group is the reverse. The calculation below clears whichever group does not
 				// apply.
-				FieldAttribute ShowFlg = FieldAttribute.INVISIBLE;
+				FieldAttribute showAtr = FieldAttribute.INVISIBLE;
 
 				if( GAoSiroKubun == Table_KKIHON.AoSiro.青色 )
 				{
-					ShowFlg = FieldAttribute.PROTECT;
+					showAtr = FieldAttribute.PROTECT;
 				}
 				else
 				{
-					ShowFlg = FieldAttribute.WHITE;
+					showAtr = FieldAttribute.WHITE;
 				}
-				CalcCommon.SetAtrEx( D["KOA028_T_1_6_3"],  ShowFlg);
-				CalcCommon.SetAtrEx( D["KOA128_T_1_1_1"],  ShowFlg);
-				CalcCommon.SetAtrEx( D["KOA128_T_1_1_2"],  ShowFlg);
+				CalcCommon.SetAtrEx( D["KOA028_T_1_6_3"],  showAtr);
+				CalcCommon.SetAtrEx( D["KOA128_T_1_1_1"],  showAtr);
+				CalcCommon.SetAtrEx( D["KOA128_T_1_1_2"],  showAtr);
 
 				if( GAoSiroKubun == Table_KKIHON.AoSiro.青色 )
 				{
-					ShowFlg = FieldAttribute.WHITE;
+					showAtr = FieldAttribute.WHITE;
 				}
 				else
 				{
-					ShowFlg = FieldAttribute.PROTECT;
+					showAtr = FieldAttribute.PROTECT;
 				}
-				CalcCommon.SetAtrEx( D["KOA028_T_1_6_12"], ShowFlg);
-				CalcCommon.SetAtrEx( D["KOA028_T_1_6_13"], ShowFlg);
+				CalcCommon.SetAtrEx( D["KOA028_T_1_6_12"], showAtr);
+				CalcCommon.SetAtrEx( D["KOA028_T_1_6_13"], showAtr);
 
-				CalcCommon.SetAtrEx( D["KOA128_T_1_5_1"],  ShowFlg);
-				CalcCommon.SetAtrEx( D["KOA128_T_1_6_1"],  ShowFlg);
-				CalcCommon.SetAtrEx( D["KOA128_T_1_5_2"],  ShowFlg);
-				CalcCommon.SetAtrEx( D["KOA128_T_1_6_2"],  ShowFlg);
+				CalcCommon.SetAtrEx( D["KOA128_T_1_5_1"],  showAtr);
+				CalcCommon.SetAtrEx( D["KOA128_T_1_6_1"],  showAtr);
+				CalcCommon.SetAtrEx( D["KOA128_T_1_5_2"],  showAtr);
+				CalcCommon.SetAtrEx( D["KOA128_T_1_6_2"],  showAtr);
 
 
 				if( MenuUtility.IsFormSelected( D, "KOS021", "KEISAN" ) )
 				{
-					ShowFlg = FieldAttribute.PROTECT;
+					showAtr = FieldAttribute.PROTECT;
 				}
 				else
 				{
-					ShowFlg = FieldAttribute.INVISIBLE;
+					showAtr = FieldAttribute.INVISIBLE;
 				}
 
-				CalcCommon.SetAtrEx( D["KOA028_T_3_1_2"], ShowFlg );
-				CalcCommon.SetAtrEx( D["KOA128_T_2_1_1"], ShowFlg );
+				CalcCommon.SetAtrEx( D["KOA028_T_3_1_2"], showAtr );
+				CalcCommon.SetAtrEx( D["KOA128_T_2_1_1"], showAtr );
 
 				#endregion - 表示制御 -
 			
@@ -1231,9 +1231,9 @@ namespace Hand.Fendevio.Shotoku23
 				}
 
 				D["KOA028_T_2_1_28"].C = ( SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 && GAoSiroKubun == Table_KKIHON.AoSiro.白色 )
-					? -( D["KOA128_T_1_6_1"].C + D["KOA128_T_1_6_2"].C ) : (decimal)0;
+					? -( D["KOA128_T_1_6_1"].C + D["KOA128_T_1_6_2"].C ) : 0;
 				D["KOA028_T_2_1_29"].C = ( SinkokuKind == Table_KKIHON.SinkokuKind.損失震災 && GAoSiroKubun == Table_KKIHON.AoSiro.白色 )
-					? -( D["KOA128_T_1_5_1"].C + D["KOA128_T_1_5_2"].C ) : (decimal)0;
+					? -( D["KOA128_T_1_5_1"].C + D["KOA128_T_1_5_2"].C ) : 0;
 
 				#endregion - 空欄繰越控除不足額  -
 				#endregion - 所得・所得控除内訳 -

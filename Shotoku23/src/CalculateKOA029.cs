@@ -47,10 +47,10 @@ namespace Hand.Fendevio.Shotoku23
 
                 if (Utility.DataFieldInputCheck(D, "KOA029_T_3_3_17"))
                 {
-                    var p = D["KOA029_T_3_3_14"].C - D["KOA029_T_3_3_15"].C - D["KOA029_T_3_3_16"].C;
+                    var sashihiki = D["KOA029_T_3_3_14"].C - D["KOA029_T_3_3_15"].C - D["KOA029_T_3_3_16"].C;
                     // Only a positive result is rounded down. A zero or negative difference is
                     // stored unchanged so that T_3_3_20 can pick up the shortfall.
-                    D["KOA029_T_3_3_17"].C = (p > 0) ? Utility.RoundDown(p, 2) : p;
+                    D["KOA029_T_3_3_17"].C = (sashihiki > 0) ? Utility.RoundDown(sashihiki, 2) : sashihiki;
                 }
                 // T_3_3_19 and T_3_3_20 are the two sides of one difference, clamped at zero. At
                 // most one of them is ever nonzero.

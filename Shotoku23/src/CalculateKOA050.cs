@@ -26,7 +26,7 @@ namespace Hand.Fendevio.Shotoku23
     {
       try
       {
-        var a = FieldAttribute.読取;
+        var atr = FieldAttribute.読取;
         // Only value 3 makes the carry-forward fields editable; any other value, including ones
         // outside 0 to 3, leaves them read-only.
         switch (D["KKIHON_T_1_22_1"].I) //障害者区分
@@ -34,21 +34,21 @@ namespace Hand.Fendevio.Shotoku23
           case 0:
           case 1:
           case 2:
-            a = FieldAttribute.読取;
+            atr = FieldAttribute.読取;
             break;
           case 3:
-            a = FieldAttribute.移動;
+            atr = FieldAttribute.移動;
             break;
         }
-        CalcCommon.SetAtrEx(D["KOA050_T_3_1_1"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_1_2"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_1_3"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_2_1"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_2_2"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_2_3"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_3_1"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_3_2"], a);
-        CalcCommon.SetAtrEx(D["KOA050_T_3_3_3"], a);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_1_1"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_1_2"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_1_3"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_2_1"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_2_2"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_2_3"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_3_1"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_3_2"], atr);
+        CalcCommon.SetAtrEx(D["KOA050_T_3_3_3"], atr);
 
 
         //（１）損失額

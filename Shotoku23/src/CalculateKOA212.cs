@@ -67,8 +67,7 @@ namespace Hand.Fendevio.Shotoku23
 				}
 				// For example, if 2_1_2 is 1,000, then 2_1_3 is 1,000 * 0.055 = 55, and 2_1_5 is
 				// 2_1_1 plus 55.
-				decimal KABU = System.Math.Min(D["KOA212_T_2_1_3"].C , D["KOA212_T_2_1_4"].C);
-				D["KOA212_T_2_1_5"].C = D["KOA212_T_2_1_1"].C + KABU;
+				D["KOA212_T_2_1_5"].C = D["KOA212_T_2_1_1"].C + System.Math.Min(D["KOA212_T_2_1_3"].C , D["KOA212_T_2_1_4"].C);
 				// 道府県民税計
 				D["KOA212_T_3_3_7"].C =
 					D["KOA212_T_3_3_1"].C +

@@ -20,20 +20,18 @@ namespace Hand.Fendevio.Shotoku23 {
         /// blocks must be kept.
         /// </summary>
         public void Calculate(DataManager D, System.EventArgs eventArgs_) {
-            string KQ;	// 減価償却項目
-            int Y;		// 法定耐用年数
-            decimal T;  // 取得価額
-            string dShochikasTekiyo; //所得税資本的支出の表示
-            DataRow row;
+            string shokyakuHoho;	// 減価償却項目
+            int taiyoNensu;		// 法定耐用年数
+            decimal shutokuKagaku;  // 取得価額
+            string kaiteiKinto; //所得税資本的支出の表示
 
             foreach (DataRow C in D.T.Tables["KOA2131"].Rows) {
-                row = C;
                 //データ編集モード開始
-                row.BeginEdit();
+                C.BeginEdit();
                 try {
-                    KQ = C["C12"].ToString();
-                    Y = (int)C["C13"];
-                    T = (decimal)C["C7"];
+                    shokyakuHoho = C["C12"].ToString();
+                    taiyoNensu = (int)C["C13"];
+                    shutokuKagaku = (decimal)C["C7"];
 
                     // Every computed column is guarded by DataFieldInputCheck on that column. When
                     // the check is false, the stored value is left as it is, and later steps read
@@ -41,10 +39,10 @@ namespace Hand.Fendevio.Shotoku23 {
                     if (Utility.DataFieldInputCheck(C, "C8"))
                     {
                         //償却保証額
-                        if (KQ == "定率法")
+                        if (shokyakuHoho == "定率法")
                         {
                             //定率法の場合
-                            decimal shokyakuGendogaku = T * Utility.GetHosyoRate(Y);
+                            decimal shokyakuGendogaku = shutokuKagaku * Utility.GetHosyoRate(taiyoNensu);
                             // Whenever KKIHON_T_1_26_1 is 0 this rounds down, otherwise up. The
                             // same switch applies to every yen amount below, except the
                             // business-use share in C22, which always rounds down. Example:
@@ -61,13 +59,13 @@ namespace Hand.Fendevio.Shotoku23 {
 
                     // C27 is always rewritten, even when no label applies. The base amount, rate
                     // and label steps below branch on its text, so it must be set before them.
-                    dShochikasTekiyo = "";
-                    if (KQ == "定率法")
+                    kaiteiKinto = "";
+                    if (shokyakuHoho == "定率法")
                     {
                         if ((decimal)C["C10"] > 0)
                         {
                             //定率法の場合
-                            decimal kaiteimae = (decimal)C["C10"] * Utility.GetTeirituSyokyakuRate(Y, true, 0);
+                            decimal kaiteimae = (decimal)C["C10"] * Utility.GetTeirituSyokyakuRate(taiyoNensu, true, 0);
                             kaiteimae = (D["KKIHON_T_1_26_1"].I == 0) ? Utility.RoundDown(kaiteimae, 0) : Utility.RoundUp(kaiteimae, 0);
                             // 改定 is set when the guarantee amount in C8 exceeds the opening book
                             // value times the pre-revision rate, rounded the same way. Example:
@@ -75,26 +73,26 @@ namespace Hand.Fendevio.Shotoku23 {
                             // is read here even if it was not recalculated above.
                             if ((decimal)C["C8"] > kaiteimae)
                             {
-                                dShochikasTekiyo = "改定";
+                                kaiteiKinto = "改定";
                             }
                         }
                     }
-                    else if(KQ=="旧定率" || KQ=="旧定額")
+                    else if(shokyakuHoho=="旧定率" || shokyakuHoho=="旧定額")
                     {
                         //旧定率法・旧定額法の場合
-                        if ((decimal)C["C10"] > 0 && (decimal)C["C10"] <= Utility.RoundDown(T * 0.05m,0))
+                        if ((decimal)C["C10"] > 0 && (decimal)C["C10"] <= Utility.RoundDown(shutokuKagaku * 0.05m,0))
                         {
-                            dShochikasTekiyo = "均等";
+                            kaiteiKinto = "均等";
                         }
                     }
-                    C["C27"] = dShochikasTekiyo;
+                    C["C27"] = kaiteiKinto;
 
                     if (Utility.DataFieldInputCheck(C, "C11"))
                         #region 償却基礎金額
                     {
                         //償却基礎金額
                         decimal dShokyakuKisaKingaku = 0;
-                        switch (KQ)
+                        switch (shokyakuHoho)
                         {
                             case "定率法":
                                 if (C["C27"].ToString() == "改定")
@@ -111,7 +109,7 @@ namespace Hand.Fendevio.Shotoku23 {
                             case "旧定率":
                                 if (C["C27"].ToString() == "均等")
                                 {
-                                    dShokyakuKisaKingaku = Utility.RoundDown(T * 0.05m, 0);     //  取得価格 * 0.05(切り捨て)
+                                    dShokyakuKisaKingaku = Utility.RoundDown(shutokuKagaku * 0.05m, 0);     //  取得価格 * 0.05(切り捨て)
                                 }
                                 else
                                 {
@@ -121,13 +119,13 @@ namespace Hand.Fendevio.Shotoku23 {
                             case "旧定額":
                                 if (C["C27"].ToString() == "均等")
                                 {
-                                    dShokyakuKisaKingaku = Utility.RoundDown(T * 0.05m, 0);    //  取得価格 * 0.05(切り捨て)
+                                    dShokyakuKisaKingaku = Utility.RoundDown(shutokuKagaku * 0.05m, 0);    //  取得価格 * 0.05(切り捨て)
                                 }
                                 else
                                 {
                                     // For 旧定額 outside 均等 the base is 90% of cost, not the book
                                     // value. Example: 1,000,000 gives 900,000.
-                                    dShokyakuKisaKingaku = Utility.RoundDown(T * 0.9m, 0);    //  取得価格 * 0.9(切り捨て)
+                                    dShokyakuKisaKingaku = Utility.RoundDown(shutokuKagaku * 0.9m, 0);    //  取得価格 * 0.9(切り捨て)
                                 }
                                 break;
                             case "定額法":
@@ -136,7 +134,7 @@ namespace Hand.Fendevio.Shotoku23 {
                             case "無形旧":
                             case "繰延":
                             case "リース":
-                                dShokyakuKisaKingaku = T;       //  取得価格
+                                dShokyakuKisaKingaku = shutokuKagaku;       //  取得価格
                                 break;
                             default:
                                 break;
@@ -148,42 +146,42 @@ namespace Hand.Fendevio.Shotoku23 {
                     if (Utility.DataFieldInputCheck(C, "C16"))
                         #region 算定月額
                     {
-                        decimal dSaiteigaku = 0;
-                        switch (KQ)
+                        decimal dHoteiRitsu = 0;
+                        switch (shokyakuHoho)
                         {
                             case "旧定率":
                                 if (C["C27"].ToString() == "均等")
                                 {
-                                    dSaiteigaku = 0;
+                                    dHoteiRitsu = 0;
                                 }
                                 else
                                 {
-                                    dSaiteigaku = Utility.GetTeirituSyokyakuRate(Y, false, 0);
+                                    dHoteiRitsu = Utility.GetTeirituSyokyakuRate(taiyoNensu, false, 0);
                                 }
                                 break;
                             case "定率法":
-                                dSaiteigaku = Utility.GetTeirituSyokyakuRate(Y, true, 0);
+                                dHoteiRitsu = Utility.GetTeirituSyokyakuRate(taiyoNensu, true, 0);
                                 break;
                             case "旧定額":
                             case "無形旧":
                                 if (C["C27"].ToString() == "均等")
                                 {
-                                    dSaiteigaku = 0;
+                                    dHoteiRitsu = 0;
                                 }
                                 else
                                 {
-                                    dSaiteigaku = Utility.GetTeigakuSyokyakuRate(Y, false);
+                                    dHoteiRitsu = Utility.GetTeigakuSyokyakuRate(taiyoNensu, false);
                                 }
                                 break;
                             case "定額法":
                             case "無形新":
-                                dSaiteigaku = Utility.GetTeigakuSyokyakuRate(Y, true);
+                                dHoteiRitsu = Utility.GetTeigakuSyokyakuRate(taiyoNensu, true);
                                 break;
                             default:
-                                dSaiteigaku = 0;
+                                dHoteiRitsu = 0;
                                 break;
                         }
-                        C["C16"] = dSaiteigaku;
+                        C["C16"] = dHoteiRitsu;
                     }
                     #endregion
 
@@ -191,7 +189,7 @@ namespace Hand.Fendevio.Shotoku23 {
                         #region 改定後の算定月額
                     {
                         // The revised rate is only filled for 定率法; every other method gets 0.
-                        C["C17"] = KQ == "定率法" ? Utility.GetKaiteiSyokyakuRate(Y) : 0;
+                        C["C17"] = shokyakuHoho == "定率法" ? Utility.GetKaiteiSyokyakuRate(taiyoNensu) : 0;
                     }
                     #endregion
 
@@ -199,7 +197,7 @@ namespace Hand.Fendevio.Shotoku23 {
                         #region 償却率
                     {
                         decimal dShokyakuRitsu = 0;
-                        switch (KQ)
+                        switch (shokyakuHoho)
                         {
                             case "一括":
                             case "繰延":
@@ -210,7 +208,7 @@ namespace Hand.Fendevio.Shotoku23 {
                                 // Only 定率法 with 改定 takes the revised rate from C17, so C17 must
                                 // already be set. All other methods take C16. 一括, 繰延 and リース carry
                                 // no rate.
-                                dShokyakuRitsu = ((KQ == "定率法") && (C["C27"].ToString() == "改定")) ? (decimal)C["C17"] : (decimal)C["C16"];
+                                dShokyakuRitsu = ((shokyakuHoho == "定率法") && (C["C27"].ToString() == "改定")) ? (decimal)C["C17"] : (decimal)C["C16"];
                                 break;
                         }
                         C["C14"] = dShokyakuRitsu;
@@ -222,7 +220,7 @@ namespace Hand.Fendevio.Shotoku23 {
                     {
                         decimal dToukiShokyakuGaku = 0;
                         decimal toukiShokyakuGaku = 0;
-                        switch (KQ)
+                        switch (shokyakuHoho)
                         {
                             case "旧定率":
                             case "旧定額":
@@ -234,11 +232,11 @@ namespace Hand.Fendevio.Shotoku23 {
                                         // prorated by the months in C15. Example: base 50,000 and
                                         // 12 months give 49,999 / 5 = 9,999.8, which rounds down
                                         // to 9,999.
-                                        toukiShokyakuGaku = (Utility.RoundDown(((decimal)C["C11"] - 1) / 5 * (decimal)(int)C["C15"] / 12, 0));
+                                        toukiShokyakuGaku = (Utility.RoundDown(((decimal)C["C11"] - 1) / 5 * (int)C["C15"] / 12, 0));
                                     }
                                     else
                                     {
-                                        toukiShokyakuGaku = (Utility.RoundUp(((decimal)C["C11"] - 1) / 5 * (decimal)(int)C["C15"] / 12, 0));
+                                        toukiShokyakuGaku = (Utility.RoundUp(((decimal)C["C11"] - 1) / 5 * (int)C["C15"] / 12, 0));
                                     }
                                     // The cap keeps 1 yen of book value. NegativeToZero keeps the
                                     // cap at zero or above when C10 is 0 or less.
@@ -248,27 +246,27 @@ namespace Hand.Fendevio.Shotoku23 {
                                 if (D["KKIHON_T_1_26_1"].I == 0)
                                 {
                                     toukiShokyakuGaku = (Utility.RoundDown(
-                                     (decimal)C["C11"] * (decimal)C["C14"] * (decimal)(int)C["C15"] / 12, 0));
+                                     (decimal)C["C11"] * (decimal)C["C14"] * (int)C["C15"] / 12, 0));
                                 }
                                 else
                                 {
                                     toukiShokyakuGaku = (Utility.RoundUp(
-                                     (decimal)C["C11"] * (decimal)C["C14"] * (decimal)(int)C["C15"] / 12, 0));
+                                     (decimal)C["C11"] * (decimal)C["C14"] * (int)C["C15"] / 12, 0));
                                 }
                                 // The ordinary 旧 methods stop at the 5% floor, so this year's
                                 // amount cannot push the book value below 5% of cost.
-                                dToukiShokyakuGaku = Math.Min(toukiShokyakuGaku, Utility.NegativeToZero((decimal)C["C10"] - Utility.RoundDown(T * 0.05m, 0)));
+                                dToukiShokyakuGaku = Math.Min(toukiShokyakuGaku, Utility.NegativeToZero((decimal)C["C10"] - Utility.RoundDown(shutokuKagaku * 0.05m, 0)));
                                 break;
                             case "一括":
                                 if (D["KKIHON_T_1_26_1"].I == 0)
                                 {
                                     // 一括 takes one third of cost each year, regardless of months
                                     // or useful life, capped at the remaining book value.
-                                    toukiShokyakuGaku = (Utility.RoundDown(T / 3, 0));
+                                    toukiShokyakuGaku = (Utility.RoundDown(shutokuKagaku / 3, 0));
                                 }
                                 else
                                 {
-                                    toukiShokyakuGaku = (Utility.RoundUp(T / 3, 0));
+                                    toukiShokyakuGaku = (Utility.RoundUp(shutokuKagaku / 3, 0));
                                 }
                                 dToukiShokyakuGaku = Math.Min(toukiShokyakuGaku, (decimal)C["C10"]);
                                 break;
@@ -277,19 +275,19 @@ namespace Hand.Fendevio.Shotoku23 {
                                 if (D["KKIHON_T_1_26_1"].I == 0)
                                 {
                                     toukiShokyakuGaku = (Utility.RoundDown((decimal)C["C11"] * (decimal)C["C14"] *
-                                         (decimal)(int)C["C15"] / 12, 0));
+                                         (int)C["C15"] / 12, 0));
                                 }
                                 else
                                 {
                                     toukiShokyakuGaku = (Utility.RoundUp((decimal)C["C11"] * (decimal)C["C14"] *
-                                         (decimal)(int)C["C15"] / 12, 0));
+                                         (int)C["C15"] / 12, 0));
                                 }
                                 dToukiShokyakuGaku = Math.Min(toukiShokyakuGaku, (decimal)C["C10"]);
                                 break;
                             case "繰延":
                             case "リース":
                                 // A useful life of 0 would divide by zero. It yields 0 instead.
-                                if ((Y * 12) == 0)
+                                if ((taiyoNensu * 12) == 0)
                                 {
                                     toukiShokyakuGaku = 0;
                                 }
@@ -301,12 +299,12 @@ namespace Hand.Fendevio.Shotoku23 {
                                         // months. Example: 600,000 over 5 years (60 months) with
                                         // 12 months held gives 120,000.
                                         toukiShokyakuGaku = (Utility.RoundDown(
-                                             (decimal)C["C11"] * (decimal)(int)C["C15"] / (decimal)(Y * 12), 0));
+                                             (decimal)C["C11"] * (int)C["C15"] / (taiyoNensu * 12), 0));
                                     }
                                     else
                                     {
                                         toukiShokyakuGaku = (Utility.RoundUp(
-                                            (decimal)C["C11"] * (decimal)(int)C["C15"] / (decimal)(Y * 12), 0));
+                                            (decimal)C["C11"] * (int)C["C15"] / (taiyoNensu * 12), 0));
                                     }
                                 }
                                 dToukiShokyakuGaku = Math.Min(toukiShokyakuGaku, (decimal)C["C10"]);
@@ -316,12 +314,12 @@ namespace Hand.Fendevio.Shotoku23 {
                                 if (D["KKIHON_T_1_26_1"].I == 0)
                                 {
                                     toukiShokyakuGaku = (Utility.RoundDown(
-                                         (decimal)C["C11"] * (decimal)(int)C["C15"] * (decimal)C["C14"] / 12, 0));
+                                         (decimal)C["C11"] * (int)C["C15"] * (decimal)C["C14"] / 12, 0));
                                 }
                                 else
                                 {
                                     toukiShokyakuGaku = (Utility.RoundUp(
-                                         (decimal)C["C11"] * (decimal)(int)C["C15"] * (decimal)C["C14"] / 12, 0));
+                                         (decimal)C["C11"] * (int)C["C15"] * (decimal)C["C14"] / 12, 0));
                                 }
                                 // As with 均等, 1 yen of book value is left for the current methods.
                                 dToukiShokyakuGaku = Math.Min(toukiShokyakuGaku, Utility.NegativeToZero((decimal)C["C10"] - 1));
@@ -359,48 +357,48 @@ namespace Hand.Fendevio.Shotoku23 {
                     }
                     #endregion
 
-                    decimal dToukiShokyakuGaku2 = 0;
-                    if (KQ == "定率法")
+                    decimal dYokiShokyakuGaku = 0;
+                    if (shokyakuHoho == "定率法")
                     {
                         // C25 applies the ordinary 定率 rate in C16 to next year's opening value. It
                         // is always overwritten, with 0 for other methods.
-                        dToukiShokyakuGaku2 = (decimal)C["C23"] * (decimal)C["C16"];
-                        dToukiShokyakuGaku2 = (D["KKIHON_T_1_26_1"].I == 0) ? Utility.RoundDown(dToukiShokyakuGaku2, 0) : Utility.RoundUp(dToukiShokyakuGaku2, 0);
+                        dYokiShokyakuGaku = (decimal)C["C23"] * (decimal)C["C16"];
+                        dYokiShokyakuGaku = (D["KKIHON_T_1_26_1"].I == 0) ? Utility.RoundDown(dYokiShokyakuGaku, 0) : Utility.RoundUp(dYokiShokyakuGaku, 0);
                     }
-                    C["C25"] = dToukiShokyakuGaku2;
+                    C["C25"] = dYokiShokyakuGaku;
 
                     #region 特記事項
-                    string eShocho = "";
-                    switch (KQ)
+                    string tokkiJiko = "";
+                    switch (shokyakuHoho)
                     {
                         case "定額法":
-                            eShocho = "定額法";
+                            tokkiJiko = "定額法";
                             break;
                         case "定率法":
-                            eShocho = "定率法";
+                            tokkiJiko = "定率法";
                             break;
                         case "旧定額":
                             // The 旧 methods lose their method label once in 均等.
-                            eShocho = (C["C27"].ToString() == "均等") ? "" : "旧定額";
+                            tokkiJiko = (C["C27"].ToString() == "均等") ? "" : "旧定額";
                             break;
                         case "旧定率":
-                            eShocho = (C["C27"].ToString() == "均等") ? "" : "旧定率";
+                            tokkiJiko = (C["C27"].ToString() == "均等") ? "" : "旧定率";
                             break;
                         case "無形新":
                         case "無形旧":
-                            eShocho = "無形";
+                            tokkiJiko = "無形";
                             break;
                         case "一括":
                         case "繰延":
-                            eShocho = "";
+                            tokkiJiko = "";
                             break;
                         case "リース":
-                            eShocho = "リース";
+                            tokkiJiko = "リース";
                             break;
                         default:
                             break;
                     }
-                    C["C26"] = eShocho;
+                    C["C26"] = tokkiJiko;
                     #endregion
                 } catch (Exception e) {
                     // Any cast or lookup failure, such as a DBNull in a numeric column, is
@@ -409,7 +407,7 @@ namespace Hand.Fendevio.Shotoku23 {
                     throw new LambdaException("KOA213D1 Calc Error", e);
                 }
                 //データ編集モード終了
-                row.EndEdit();
+                C.EndEdit();
             }
         }
         #endregion

@@ -33,46 +33,40 @@ namespace Hand.Fendevio.Shotoku23
         public void Calculate(Lambda.DataManager D, EventArgs eventArgs_)
         {
 
-            DataRow FUDOU;
-
-            foreach (DataRow fuhandle in D.T.Tables["KOA2231"].Rows)
+            foreach (DataRow FUDOU in D.T.Tables["KOA2231"].Rows)
             {
-                FUDOU = fuhandle;
-
                 FUDOU.BeginEdit();
 
                 try
                 {
-                    string HoukaijyoRitu;
-                    int Kisyuyoudo;
-                    Decimal KaitisyuBikaRitu;
-                    string HantuKbn;
-                    Decimal KaitiMae;
-                    Decimal TeirituRitu0;
-                    Decimal TeisakuRitu0;
-                    Decimal HoukaijyoRate;
-                    Decimal SyokyakuRate;
-                    Decimal TeiisakuHyouka;
+                    string ShokyakuHoho;
+                    int TaiyoNensu;
+                    Decimal ShutokuKagaku;
+                    string Hyoji;
+                    Decimal ShokyakuKisoKingaku;
+                    Decimal HoteiRitu;
+                    Decimal ShokyakuRitu;
+                    Decimal SyokyakuGaku;
+                    Decimal YokiSyokyaku;
                     Decimal Syokyaku;
                     Decimal KaitiSyokyaku;
 
                     // C12 selects the method and drives every branch below. A value that matches
                     // no case label falls through with C8, C11, C16, C17 and C18 left at zero, and
                     // C26 left empty.
-                    HoukaijyoRitu = FUDOU["C12"].ToString();
-                    Kisyuyoudo = (int)FUDOU["C13"];
-                    KaitisyuBikaRitu = (Decimal)FUDOU["C7"];
+                    ShokyakuHoho = FUDOU["C12"].ToString();
+                    TaiyoNensu = (int)FUDOU["C13"];
+                    ShutokuKagaku = (Decimal)FUDOU["C7"];
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C8"))
                     {
-                        if (HoukaijyoRitu == "定率法")
+                        if (ShokyakuHoho == "定率法")
                         {
                             /*
                              * Å¶ì‹Åu‰îí®ô•aÅùÅ¨ Å~ ùÅÅ[Å¢Å···@‰îí®ô•aùÅtÅ|Å‚u«ùßgÅ£Å¥i‚–
                              * Å¶ì‹Åu《ùÅÅ[Å¢Å·Å¨Å¢Åuòlô•是aÅß·ùßÅÅíÅÅeÅ[Å¢Å·   Å¥i‚–
                              */
-                            HoukaijyoRate = Utility.GetHosyoRate(Kisyuyoudo);
-                            KaitiSyokyaku = KaitisyuBikaRitu * HoukaijyoRate;
+                            KaitiSyokyaku = ShutokuKagaku * Utility.GetHosyoRate(TaiyoNensu);
 
                             // KKIHON_T_1_26_1 is the rounding setting used across this method: 0
                             // rounds down to whole units, and any other value rounds up.
@@ -87,12 +81,12 @@ namespace Hand.Fendevio.Shotoku23
 
                     // C27 is built before C11, C14 and C18 and is read back from the row by them,
                     // so this block has to stay ahead of those calculations.
-                    HantuKbn = "";
-                    if (HoukaijyoRitu == "定率法")
+                    Hyoji = "";
+                    if (ShokyakuHoho == "定率法")
                     {
                         if ((Decimal)FUDOU["C10"] > Decimal.Zero)
                         {
-                            KaitiSyokyaku = (Decimal)FUDOU["C10"] * Utility.GetTeirituSyokyakuRate(Kisyuyoudo, true, Decimal.Zero);
+                            KaitiSyokyaku = (Decimal)FUDOU["C10"] * Utility.GetTeirituSyokyakuRate(TaiyoNensu, true, Decimal.Zero);
                             KaitiSyokyaku = D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown(KaitiSyokyaku, 0) : Utility.RoundUp(KaitiSyokyaku, 0);
                             // Compares C8 with C10 multiplied by the rate for C13, rounded. For
                             // example, C8 of 10000 against a rounded product of 9000 sets the
@@ -100,37 +94,37 @@ namespace Hand.Fendevio.Shotoku23
                             // and C16.
                             if ((Decimal)FUDOU["C8"] > KaitiSyokyaku)
                             {
-                                HantuKbn = "改定";
+                                Hyoji = "改定";
                             }
                         }
                     }
-                    else if (HoukaijyoRitu == "旧定率" || HoukaijyoRitu == "旧定額")
+                    else if (ShokyakuHoho == "旧定率" || ShokyakuHoho == "旧定額")
                     {
                         // The old methods get the 均等 flag only while C10 is above zero and no more
                         // than 5% of C7, rounded down. For example, with C7 of 1,000,000 the limit
                         // is 50,000.
-                        if ((Decimal)FUDOU["C10"] > 0 && (Decimal)FUDOU["C10"] <= Utility.RoundDown(KaitisyuBikaRitu * (Decimal).05, 0))
+                        if ((Decimal)FUDOU["C10"] > 0 && (Decimal)FUDOU["C10"] <= Utility.RoundDown(ShutokuKagaku * (Decimal).05, 0))
                         {
-                            HantuKbn = "均等";
+                            Hyoji = "均等";
                         }
                     }
-                    FUDOU["C27"] = HantuKbn;
+                    FUDOU["C27"] = Hyoji;
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C11"))
                     {
-                        KaitiMae = 0;
-                        switch (HoukaijyoRitu)
+                        ShokyakuKisoKingaku = 0;
+                        switch (ShokyakuHoho)
                         {
                             case "定率法":
                                 // When the row is flagged, the base comes from C9; otherwise it
                                 // comes from C10.
-                                KaitiMae = (FUDOU["C27"].ToString() == "改定" ? (Decimal)FUDOU["C9"] : (Decimal)FUDOU["C10"]);
+                                ShokyakuKisoKingaku = (FUDOU["C27"].ToString() == "改定" ? (Decimal)FUDOU["C9"] : (Decimal)FUDOU["C10"]);
                                 break;
                             case "旧定率":
-                                KaitiMae = (FUDOU["C27"].ToString() == "均等" ? Utility.RoundDown(KaitisyuBikaRitu * (Decimal).05, 0) : (Decimal)FUDOU["C10"]);
+                                ShokyakuKisoKingaku = (FUDOU["C27"].ToString() == "均等" ? Utility.RoundDown(ShutokuKagaku * (Decimal).05, 0) : (Decimal)FUDOU["C10"]);
                                 break;
                             case "旧定額":
-                                KaitiMae = (FUDOU["C27"].ToString() == "均等" ? Utility.RoundDown(KaitisyuBikaRitu * (Decimal).05, 0) : Utility.RoundDown(KaitisyuBikaRitu * (Decimal).9, 0));
+                                ShokyakuKisoKingaku = (FUDOU["C27"].ToString() == "均等" ? Utility.RoundDown(ShutokuKagaku * (Decimal).05, 0) : Utility.RoundDown(ShutokuKagaku * (Decimal).9, 0));
                                 break;
                             case "定額法":
                             case "一括":
@@ -138,71 +132,71 @@ namespace Hand.Fendevio.Shotoku23
                             case "無形旧":
                             case "繰延":
                             case "リース":
-                                KaitiMae = KaitisyuBikaRitu;
+                                ShokyakuKisoKingaku = ShutokuKagaku;
                                 break;
                         }
-                        FUDOU["C11"] = KaitiMae;
+                        FUDOU["C11"] = ShokyakuKisoKingaku;
                     }
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C16"))
                     {
-                        TeirituRitu0 = 0;
-                        switch (HoukaijyoRitu)
+                        HoteiRitu = 0;
+                        switch (ShokyakuHoho)
                         {
                             case "旧定率":
                                 // A flagged old-method row gets a rate of 0, because its charge in
                                 // C18 is computed from C11 without a rate.
-                                TeirituRitu0 = (FUDOU["C27"].ToString() == "均等" ? 0 : Utility.GetTeirituSyokyakuRate(Kisyuyoudo, false, Decimal.Zero));
+                                HoteiRitu = (FUDOU["C27"].ToString() == "均等" ? 0 : Utility.GetTeirituSyokyakuRate(TaiyoNensu, false, Decimal.Zero));
                                 break;
                             case "定率法":
-                                TeirituRitu0 = Utility.GetTeirituSyokyakuRate(Kisyuyoudo, true, Decimal.Zero);
+                                HoteiRitu = Utility.GetTeirituSyokyakuRate(TaiyoNensu, true, Decimal.Zero);
                                 break;
                             case "旧定額":
                             case "無形旧":
-                                TeirituRitu0 = (FUDOU["C27"].ToString() == "均等" ? 0 : Utility.GetTeigakuSyokyakuRate(Kisyuyoudo, false));
+                                HoteiRitu = (FUDOU["C27"].ToString() == "均等" ? 0 : Utility.GetTeigakuSyokyakuRate(TaiyoNensu, false));
                                 break;
                             case "定額法":
                             case "無形新":
-                                TeirituRitu0 = Utility.GetTeigakuSyokyakuRate(Kisyuyoudo, true);
+                                HoteiRitu = Utility.GetTeigakuSyokyakuRate(TaiyoNensu, true);
                                 break;
                         }
-                        FUDOU["C16"] = TeirituRitu0;
+                        FUDOU["C16"] = HoteiRitu;
                     }
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C17"))
                     {
-                        FUDOU["C17"] = (HoukaijyoRitu == "定率法" ? Utility.GetKaiteiSyokyakuRate(Kisyuyoudo) : 0);
+                        FUDOU["C17"] = (ShokyakuHoho == "定率法" ? Utility.GetKaiteiSyokyakuRate(TaiyoNensu) : 0);
                     }
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C14"))
                     {
-                        TeisakuRitu0 = 0;
-                        switch (HoukaijyoRitu)
+                        ShokyakuRitu = 0;
+                        switch (ShokyakuHoho)
                         {
                             case "一括":
                             case "繰延":
                             case "リース":
-                                TeisakuRitu0 = 0;
+                                ShokyakuRitu = 0;
                                 break;
                             case "定率法":
                                 // C17 and C16 are assigned above, so this choice sees the values
                                 // computed for this row. For the lump-sum, deferred and lease
                                 // methods C14 stays 0 because their C18 formulas do not use it.
-                                TeisakuRitu0 = (FUDOU["C27"].ToString() == "改定" ? (Decimal)FUDOU["C17"] : (Decimal)FUDOU["C16"]);
+                                ShokyakuRitu = (FUDOU["C27"].ToString() == "改定" ? (Decimal)FUDOU["C17"] : (Decimal)FUDOU["C16"]);
                                 break;
                             default:
-                                TeisakuRitu0 = (Decimal)FUDOU["C16"];
+                                ShokyakuRitu = (Decimal)FUDOU["C16"];
                                 break;
 
                         }
-                        FUDOU["C14"] = TeisakuRitu0;
+                        FUDOU["C14"] = ShokyakuRitu;
                     }
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C18"))
                     {
                         Syokyaku = Decimal.Zero;
-                        SyokyakuRate = Decimal.Zero;
-                        switch (HoukaijyoRitu)
+                        SyokyakuGaku = Decimal.Zero;
+                        switch (ShokyakuHoho)
                         {
                             case "旧定率":
                             case "旧定額":
@@ -215,23 +209,23 @@ namespace Hand.Fendevio.Shotoku23
                                         // months gives 49,999 / 5 * 6 / 12 = 4,999.9, which is
                                         // 4,999 when rounding down. The result is then capped so
                                         // that C10 never falls below 1.
-                                        SyokyakuRate = Utility.RoundDown(((Decimal)FUDOU["C11"] - 1) / 5 * (Int32)FUDOU["C15"] / 12, 0);
+                                        SyokyakuGaku = Utility.RoundDown(((Decimal)FUDOU["C11"] - 1) / 5 * (Int32)FUDOU["C15"] / 12, 0);
                                     }
                                     else
                                     {
-                                        SyokyakuRate = Utility.RoundUp(((Decimal)FUDOU["C11"] - 1) / 5 * (Int32)FUDOU["C15"] / 12, 0);
+                                        SyokyakuGaku = Utility.RoundUp(((Decimal)FUDOU["C11"] - 1) / 5 * (Int32)FUDOU["C15"] / 12, 0);
                                     }
 
-                                    Syokyaku = Math.Min(SyokyakuRate, Utility.NegativeToZero((Decimal)FUDOU["C10"] - 1));
+                                    Syokyaku = Math.Min(SyokyakuGaku, Utility.NegativeToZero((Decimal)FUDOU["C10"] - 1));
                                 }
                                 else
                                 {
-                                    SyokyakuRate = (D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0) : Utility.RoundUp((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0));
+                                    SyokyakuGaku = (D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0) : Utility.RoundUp((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0));
 
                                     // The cap keeps C10 from going below 5% of C7. When C10 is
                                     // already at or under that floor, NegativeToZero makes the
                                     // charge 0.
-                                    Syokyaku = Math.Min(SyokyakuRate, Utility.NegativeToZero((Decimal)FUDOU["C10"] - Utility.RoundDown(KaitisyuBikaRitu * (Decimal).05, 0)));
+                                    Syokyaku = Math.Min(SyokyakuGaku, Utility.NegativeToZero((Decimal)FUDOU["C10"] - Utility.RoundDown(ShutokuKagaku * (Decimal).05, 0)));
                                 }
 
                                 break;
@@ -242,50 +236,50 @@ namespace Hand.Fendevio.Shotoku23
                                     // The lump-sum method takes one third of C7 each year, not
                                     // prorated by C15, and never more than the C10 balance. For
                                     // example, 100,000 / 3 = 33,333 when rounding down.
-                                    SyokyakuRate = Utility.RoundDown(KaitisyuBikaRitu / 3, 0);
+                                    SyokyakuGaku = Utility.RoundDown(ShutokuKagaku / 3, 0);
                                 }
                                 else
                                 {
-                                    SyokyakuRate = Utility.RoundUp(KaitisyuBikaRitu / 3, 0);
+                                    SyokyakuGaku = Utility.RoundUp(ShutokuKagaku / 3, 0);
                                 }
-                                Syokyaku = Math.Min(SyokyakuRate, (Decimal)FUDOU["C10"]);
+                                Syokyaku = Math.Min(SyokyakuGaku, (Decimal)FUDOU["C10"]);
                                 break;
 
                             case "無形新":
                             case "無形旧":
                                 if (D["KKIHON_T_1_26_1"].I == 0)
                                 {
-                                    SyokyakuRate = Utility.RoundDown((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0);
+                                    SyokyakuGaku = Utility.RoundDown((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0);
                                 }
                                 else
                                 {
-                                    SyokyakuRate = Utility.RoundUp((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0);
+                                    SyokyakuGaku = Utility.RoundUp((Decimal)FUDOU["C11"] * (Decimal)FUDOU["C14"] * (Int32)FUDOU["C15"] / 12, 0);
                                 }
-                                Syokyaku = Math.Min(SyokyakuRate, (Decimal)FUDOU["C10"]);
+                                Syokyaku = Math.Min(SyokyakuGaku, (Decimal)FUDOU["C10"]);
                                 break;
 
                             case "繰延":
                             case "リース":
                                 // Avoids dividing by zero when C13 is 0, which leaves the charge
                                 // at 0.
-                                if ((Kisyuyoudo * 12) == 0)
+                                if ((TaiyoNensu * 12) == 0)
                                 {
-                                    SyokyakuRate = Decimal.Zero;
+                                    SyokyakuGaku = Decimal.Zero;
                                 }
                                 else
                                 {
-                                    SyokyakuRate = (D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] / (Decimal)(Kisyuyoudo * 12), 0) : Utility.RoundUp((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] / (Decimal)(Kisyuyoudo * 12), 0));
+                                    SyokyakuGaku = (D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] / (TaiyoNensu * 12), 0) : Utility.RoundUp((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] / (TaiyoNensu * 12), 0));
                                 }
-                                Syokyaku = Math.Min(SyokyakuRate, (Decimal)FUDOU["C10"]);
+                                Syokyaku = Math.Min(SyokyakuGaku, (Decimal)FUDOU["C10"]);
                                 break;
 
                             case "定額法":
                             case "定率法":
-                                SyokyakuRate = (D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] * (Decimal)FUDOU["C14"] / 12, 0) : Utility.RoundUp((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] * (Decimal)FUDOU["C14"] / 12, 0));
+                                SyokyakuGaku = (D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] * (Decimal)FUDOU["C14"] / 12, 0) : Utility.RoundUp((Decimal)FUDOU["C11"] * (Int32)FUDOU["C15"] * (Decimal)FUDOU["C14"] / 12, 0));
 
                                 // These methods leave 1 in C10 because the charge is capped at C10
                                 // minus 1.
-                                Syokyaku = Math.Min(SyokyakuRate, Utility.NegativeToZero((Decimal)FUDOU["C10"] - 1));
+                                Syokyaku = Math.Min(SyokyakuGaku, Utility.NegativeToZero((Decimal)FUDOU["C10"] - 1));
                                 break;
                         }
                         FUDOU["C18"] = Syokyaku;
@@ -300,46 +294,46 @@ namespace Hand.Fendevio.Shotoku23
 
                     if (Utility.DataFieldInputCheck(FUDOU, "C23")) FUDOU["C23"] = (Decimal)FUDOU["C10"] - (Decimal)FUDOU["C20"];
 
-                    TeiisakuHyouka = 0;
-                    if (HoukaijyoRitu == "定率法")
+                    YokiSyokyaku = 0;
+                    if (ShokyakuHoho == "定率法")
                     {
                         // Multiplies the remaining amount C23 by the C16 rate, for the 定率法 method
                         // only. Every other method writes 0 to C25.
-                        TeiisakuHyouka = (Decimal)FUDOU["C23"] * (Decimal)FUDOU["C16"];
-                        TeiisakuHyouka = D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown(TeiisakuHyouka, 0) : Utility.RoundUp(TeiisakuHyouka, 0);
+                        YokiSyokyaku = (Decimal)FUDOU["C23"] * (Decimal)FUDOU["C16"];
+                        YokiSyokyaku = D["KKIHON_T_1_26_1"].I == 0 ? Utility.RoundDown(YokiSyokyaku, 0) : Utility.RoundUp(YokiSyokyaku, 0);
                     }
-                    FUDOU["C25"] = TeiisakuHyouka;
+                    FUDOU["C25"] = YokiSyokyaku;
 
-                    HantuKbn = "";
-                    switch (HoukaijyoRitu)
+                    Hyoji = "";
+                    switch (ShokyakuHoho)
                     {
                         case "定額法":
-                            HantuKbn = "定額法";
+                            Hyoji = "定額法";
                             break;
                         case "定率法":
-                            HantuKbn = "定率法";
+                            Hyoji = "定率法";
                             break;
                         case "旧定額":
                             // A flagged old-method row gets an empty label, the same as the
                             // lump-sum and deferred methods.
-                            HantuKbn = (FUDOU["C27"].ToString() == "均等" ? "" : "旧定額");
+                            Hyoji = (FUDOU["C27"].ToString() == "均等" ? "" : "旧定額");
                             break;
                         case "旧定率":
-                            HantuKbn = (FUDOU["C27"].ToString() == "均等" ? "" : "旧定率");
+                            Hyoji = (FUDOU["C27"].ToString() == "均等" ? "" : "旧定率");
                             break;
                         case "無形新":
                         case "無形旧":
-                            HantuKbn = "無形";
+                            Hyoji = "無形";
                             break;
                         case "一括":
                         case "繰延":
-                            HantuKbn = "";
+                            Hyoji = "";
                             break;
                         case "リース":
-                            HantuKbn = "リース";
+                            Hyoji = "リース";
                             break;
                     }
-                    FUDOU["C26"] = HantuKbn;
+                    FUDOU["C26"] = Hyoji;
                 }
                 catch (Exception ex)
                 {

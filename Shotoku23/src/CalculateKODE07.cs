@@ -95,16 +95,16 @@ namespace Hand.Fendevio.Shotoku23
                     "税務代理権限証書" : "";
 
                 // 所得税の確定申告書付表
-                var SaimusikFutiki =
+                var tokuteiToshiKurikoshi =
                     D["KOA090_T_1_2_1"].C + D["KOA090_T_1_3_5"].C +
                     D["KOA090_T_1_4_1"].C +
                     D["KOA090_T_2_1_1"].C + D["KOA090_T_2_1_2"].C + D["KOA090_T_2_1_3"].C +
                     D["KOA090_T_2_1_4"].C + D["KOA090_T_2_1_5"].C + D["KOA090_T_2_1_6"].C != 0;
 
-                // This is a narrower test than SaimusikFutiki. It omits T_1_2_1 and the T_2_1_4 to
+                // This is a narrower test than tokuteiToshiKurikoshi. It omits T_1_2_1 and the T_2_1_4 to
                 // T_2_1_6 fields, so the listed-shares wording can apply when the
                 // specified-investment wording does not.
-                var SaimusiFutiki =
+                var jojoKabushikiKurikoshi =
                     D["KOA090_T_1_3_5"].C +
                     D["KOA090_T_1_4_1"].C +
                     D["KOA090_T_2_1_1"].C + D["KOA090_T_2_1_2"].C + D["KOA090_T_2_1_3"].C != 0;
@@ -112,8 +112,8 @@ namespace Hand.Fendevio.Shotoku23
                 // KOA070 is tested first. When both conditions hold, only the specified-investment
                 // wording is written.
                 D["KODE07_T_1_1_3"].S =
-                    (valA_070 && SaimusikFutiki) ? "特定投資株式に係る譲渡損失の繰越用" :
-                    (valA_090 && SaimusiFutiki) ? "上場株式等に係る譲渡損失の繰越用" : "";
+                    (valA_070 && tokuteiToshiKurikoshi) ? "特定投資株式に係る譲渡損失の繰越用" :
+                    (valA_090 && jojoKabushikiKurikoshi) ? "上場株式等に係る譲渡損失の繰越用" : "";
 
 
                 // 損益通算の計算書
@@ -143,14 +143,14 @@ namespace Hand.Fendevio.Shotoku23
                     "KZTMP1") ? "33条の2第1項の添付書面" : "";
 
                 //所得税の確定申告書付表セット
-                var SeikaUmu =
+                var sakimonoKurikoshiGaku =
                     D["KOA050_T_4_1_2"].C + D["KOA050_T_4_1_3"].C +
                     D["KOA050_T_4_1_4"].C + D["KOA050_T_4_1_5"].C;
 
                 // The futures carry-forward applies only when the four KOA050 amounts sum above
                 // zero. A selected KOA050 with a zero or negative total leaves this item empty.
                 D["KODE07_T_1_3_3"].S =
-                    (valA_050 && SeikaUmu > 0) ? "先物取引に係る譲渡損失の繰越用" : "";
+                    (valA_050 && sakimonoKurikoshiGaku > 0) ? "先物取引に係る譲渡損失の繰越用" : "";
                 D["KODE07_T_1_3_4"].S = valB_010 ? "平均課税の計算書" : "";
                 D["KODE07_T_1_5_4"].S = valA_050 ? "先物取引に係る雑所得等の金額の計算明細書" : "";
 
@@ -375,13 +375,13 @@ namespace Hand.Fendevio.Shotoku23
                 D["KODE07_T_2_1_2"].S = (SinkokuKind == Table_KKIHON.SinkokuKind.分離) ? "○" : "";
                 D["KODE07_T_2_1_3"].S = (SinkokuKind == Table_KKIHON.SinkokuKind.損失 || SinkokuKind == Table_KKIHON.SinkokuKind.損失震災) ? "○" : "";
                 D["KODE07_T_2_1_4"].S = (ShinkokuKubun == ShinkokuKubunCD.修正申告) ? "○" : "";
-                // An AoSiro value of 0 is paired with the KESSAN forms, and 白色 with the SYUSHI
+                // An AoSiro value of 青色 is paired with the KESSAN forms, and 白色 with the SYUSHI
                 // forms. Any other AoSiro value leaves these three marks empty.
-                D["KODE07_T_2_1_5"].S = (int)AoSiro == 0 && valOA_211 ||
+                D["KODE07_T_2_1_5"].S = AoSiro == Table_KKIHON.AoSiro.青色 && valOA_211 ||
                                         AoSiro == Table_KKIHON.AoSiro.白色 && valOA_111 ? "○" : "";
-                D["KODE07_T_2_1_6"].S = (int)AoSiro == 0 && valOA_241 ||
+                D["KODE07_T_2_1_6"].S = AoSiro == Table_KKIHON.AoSiro.青色 && valOA_241 ||
                                         AoSiro == Table_KKIHON.AoSiro.白色 && valOA_121 ? "○" : "";
-                D["KODE07_T_2_1_7"].S = (int)AoSiro == 0 && valOA_221 ||
+                D["KODE07_T_2_1_7"].S = AoSiro == Table_KKIHON.AoSiro.青色 && valOA_221 ||
                                         AoSiro == Table_KKIHON.AoSiro.白色 && valOA_131 ? "○" : "";
                 D["KODE07_T_2_1_8"].S = (valB_050) ? "○" : "";
                 D["KODE07_T_2_1_9"].S = (valB_060) ? "○" : "";

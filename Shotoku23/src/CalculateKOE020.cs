@@ -20,22 +20,22 @@ namespace Hand.Fendevio.Shotoku23
     {
       try
       {
-        foreach (System.Data.DataRow t in D.T.Tables["KOE0201"].Rows)
+        foreach (System.Data.DataRow row in D.T.Tables["KOE0201"].Rows)
         {
           // Each row is edited inside BeginEdit/EndEdit so the converted date is committed per
           // row; a failure leaves that row open and stops the loop.
-          t.BeginEdit();
+          row.BeginEdit();
           try
           {
             // 申告提出年月日を元号に変換して表示
-            t["C27"] = Lambda.Utility.HeiseiSet((int)t["C24"]);
+            row["C27"] = Lambda.Utility.HeiseiSet((int)row["C24"]);
             
           }
           catch (Exception ex)
           {
             throw ex;
           }
-          t.EndEdit();
+          row.EndEdit();
         }
 
       }

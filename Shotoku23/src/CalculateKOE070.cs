@@ -40,7 +40,7 @@ namespace Hand.Fendevio.Shotoku23
 				decimal T_5_1_2=0;
 				decimal T_6_1_1=0;
 				decimal T_6_1_2=0;
-				int p=0;
+				int mainSheetRows=0;
 
 				DataRow[] Rows;
 				// Rows are read in VIEWIDX order, so "the first three" means the first three as
@@ -59,7 +59,7 @@ namespace Hand.Fendevio.Shotoku23
 						T_1_1_1+=(decimal)Row["C7"];
 						// Only the first three non-blank rows go into the main-sheet total; after
 						// the third, later rows count only in the grand total.
-						if(p<3)
+						if(mainSheetRows<3)
 						{
 							// 2019.11 適格請求対応
 							if((int)Row["C2"]!=0 || (int)Row["C3"]!=0 || (int)Row["C4"]!=0 || (string)Row["C5"]!="" || (string)Row["C6"]!="" || (decimal)Row["C7"]!=0)
@@ -67,7 +67,7 @@ namespace Hand.Fendevio.Shotoku23
 								// A row counts as non-blank if any of C2 to C7 is set, so a row
 								// with text but amount 0 still takes one of the three slots.
 								T_1_1_2+=(decimal)Row["C7"];
-								p++;
+								mainSheetRows++;
 							}
 						}
 					}
@@ -80,7 +80,7 @@ namespace Hand.Fendevio.Shotoku23
 					Row.EndEdit();
 				}
 				// The counter is reset so each list gets its own three main-sheet slots.
-				p=0;
+				mainSheetRows=0;
 				Rows=D.T.Tables["KOE0702"].Select("","VIEWIDX");
 				foreach(DataRow Row in Rows)
 				{
@@ -89,13 +89,13 @@ namespace Hand.Fendevio.Shotoku23
 					{
 						Row["C1"]=((int)Row["C2"]==0)?0:4;
 						T_2_1_1+=(decimal)Row["C7"];
-						if(p<3)
+						if(mainSheetRows<3)
 						{
 							// 2019.11 適格請求対応
 							if((int)Row["C2"]!=0 || (int)Row["C3"]!=0 || (int)Row["C4"]!=0 || (string)Row["C5"]!="" || (string)Row["C6"]!="" || (decimal)Row["C7"]!=0)
 							{
 								T_2_1_2+=(decimal)Row["C7"];
-								p++;
+								mainSheetRows++;
 							}
 						}
 					}
@@ -105,7 +105,7 @@ namespace Hand.Fendevio.Shotoku23
 					}
 					Row.EndEdit();
 				}
-				p=0;
+				mainSheetRows=0;
 				Rows=D.T.Tables["KOE0703"].Select("","VIEWIDX");
 				foreach(DataRow Row in Rows)
 				{
@@ -114,13 +114,13 @@ namespace Hand.Fendevio.Shotoku23
 					{
 						Row["C1"]=((int)Row["C2"]==0)?0:4;
 						T_3_1_1+=(decimal)Row["C7"];
-						if(p<3)
+						if(mainSheetRows<3)
 						{
 							// 2019.11 適格請求対応
 							if((int)Row["C2"]!=0 || (int)Row["C3"]!=0 || (int)Row["C4"]!=0 || (string)Row["C5"]!="" || (string)Row["C6"]!="" || (decimal)Row["C7"]!=0)
 							{
 								T_3_1_2+=(decimal)Row["C7"];
-								p++;
+								mainSheetRows++;
 							}
 						}
 					}
@@ -130,7 +130,7 @@ namespace Hand.Fendevio.Shotoku23
 					}
 					Row.EndEdit();
 				}
-				p=0;
+				mainSheetRows=0;
 				Rows=D.T.Tables["KOE0704"].Select("","VIEWIDX");
 				foreach(DataRow Row in Rows)
 				{
@@ -139,13 +139,13 @@ namespace Hand.Fendevio.Shotoku23
 					{
 						Row["C1"]=((int)Row["C2"]==0)?0:4;
 						T_4_1_1+=(decimal)Row["C7"];
-						if(p<3)
+						if(mainSheetRows<3)
 						{
 							// 2019.11 適格請求対応
 							if((int)Row["C2"]!=0 || (int)Row["C3"]!=0 || (int)Row["C4"]!=0 || (string)Row["C5"]!="" || (string)Row["C6"]!="" || (decimal)Row["C7"]!=0)
 							{
 								T_4_1_2+=(decimal)Row["C7"];
-								p++;
+								mainSheetRows++;
 							}
 						}
 					}
@@ -155,7 +155,7 @@ namespace Hand.Fendevio.Shotoku23
 					}
 					Row.EndEdit();
 				}
-				p=0;
+				mainSheetRows=0;
 				Rows=D.T.Tables["KOE0705"].Select("","VIEWIDX");
 				foreach(DataRow Row in Rows)
 				{
@@ -164,13 +164,13 @@ namespace Hand.Fendevio.Shotoku23
 					{
 						Row["C1"]=((int)Row["C2"]==0)?0:4;
 						T_5_1_1+=(decimal)Row["C7"];
-						if(p<3)
+						if(mainSheetRows<3)
 						{
 							// 2019.11 適格請求対応
 							if((int)Row["C2"]!=0 || (int)Row["C3"]!=0 || (int)Row["C4"]!=0 || (string)Row["C5"]!="" || (string)Row["C6"]!="" || (decimal)Row["C7"]!=0)
 							{
 								T_5_1_2+=(decimal)Row["C7"];
-								p++;
+								mainSheetRows++;
 							}
 						}
 					}
@@ -180,7 +180,7 @@ namespace Hand.Fendevio.Shotoku23
 					}
 					Row.EndEdit();
 				}
-				p=0;
+				mainSheetRows=0;
 				Rows=D.T.Tables["KOE0706"].Select("","VIEWIDX");
 				foreach(DataRow Row in Rows)
 				{
@@ -189,13 +189,13 @@ namespace Hand.Fendevio.Shotoku23
 					{
 						Row["C1"]=((int)Row["C2"]==0)?0:4;
 						T_6_1_1+=(decimal)Row["C7"];
-						if(p<3)
+						if(mainSheetRows<3)
 						{
 							// 2019.11 適格請求対応
 							if((int)Row["C2"]!=0 || (int)Row["C3"]!=0 || (int)Row["C4"]!=0 || (string)Row["C5"]!="" || (string)Row["C6"]!="" || (decimal)Row["C7"]!=0)
 							{
 								T_6_1_2+=(decimal)Row["C7"];
-								p++;
+								mainSheetRows++;
 							}
 						}
 					}

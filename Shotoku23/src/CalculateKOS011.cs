@@ -29,7 +29,7 @@ namespace Hand.Fendevio.Shotoku23
                     CalcCommon.SetAtrEx(D["KOS011_T_1_" + Convert.ToString(i) + "_2"], AtrBuff);
                 }
 
-                Decimal stable = 0;
+                Decimal damagePercent = 0;
                 for (int number = 1; number < 3; number++)
                 {
                     // Column 2 is cleared while it is read-only (column 1 is not "その他"), so this
@@ -45,110 +45,110 @@ namespace Hand.Fendevio.Shotoku23
                     {
                         case "全壊・流出・埋没・倒壊":
                         case "倒壊に準ずるもの":
-                            stable = 100;
+                            damagePercent = 100;
                             break;
                         case "半壊":
-                            stable = 50;
+                            damagePercent = 50;
                             break;
                         case "一部損壊":
-                            stable = 5;
+                            damagePercent = 5;
                             break;
                         default:
-                            stable = 0;
+                            damagePercent = 0;
                             break;
                     }
-                    D["KOS011_T_1_" + Convert.ToString(number) + "_11"].C = stable;
+                    D["KOS011_T_1_" + Convert.ToString(number) + "_11"].C = damagePercent;
 
-                    // btable keeps its value when the depth is unknown, and stays 0 when the depth
+                    // floodBasePercent keeps its value when the depth is unknown, and stays 0 when the depth
                     // or dwelling type is empty.
-                    Decimal btable = 0;
-                    String JyuukyoNominal = D["KOS011_T_1_" + Convert.ToString(number) + "_3"].S;
+                    Decimal floodBasePercent = 0;
+                    String jyukyoKubun = D["KOS011_T_1_" + Convert.ToString(number) + "_3"].S;
                     switch (D["KOS011_T_1_" + Convert.ToString(number) + "_12"].S)
                     {
                         // Single-storey homes and apartment units get higher percentages than
                         // homes of two storeys or more. Any other dwelling type leaves the base at
                         // 0.
                         case "床上（1.5m以上）":
-                            if (JyuukyoNominal == "平屋" || JyuukyoNominal == "マンション等の一室")
+                            if (jyukyoKubun == "平屋" || jyukyoKubun == "マンション等の一室")
                             {
-                                btable = 65;
+                                floodBasePercent = 65;
                             }
-                            else if (JyuukyoNominal == "二階建以上")
+                            else if (jyukyoKubun == "二階建以上")
                             {
-                                btable = 40;
+                                floodBasePercent = 40;
                             }
                             break;
                         case "床上（1m以上1.5m未満）":
-                            if (JyuukyoNominal == "平屋" || JyuukyoNominal == "マンション等の一室")
+                            if (jyukyoKubun == "平屋" || jyukyoKubun == "マンション等の一室")
                             {
-                                btable = 60;
+                                floodBasePercent = 60;
                             }
-                            else if (JyuukyoNominal == "二階建以上")
+                            else if (jyukyoKubun == "二階建以上")
                             {
-                                btable = 35;
+                                floodBasePercent = 35;
                             }
                             break;
                         case "床上（50cm以上1m未満）":
-                            if (JyuukyoNominal == "平屋" || JyuukyoNominal == "マンション等の一室")
+                            if (jyukyoKubun == "平屋" || jyukyoKubun == "マンション等の一室")
                             {
-                                btable = 45;
+                                floodBasePercent = 45;
                             }
-                            else if (JyuukyoNominal == "二階建以上")
+                            else if (jyukyoKubun == "二階建以上")
                             {
-                                btable = 30;
+                                floodBasePercent = 30;
                             }
                             break;
                         case "床上（50cm未満）":
-                            if (JyuukyoNominal == "平屋" || JyuukyoNominal == "マンション等の一室")
+                            if (jyukyoKubun == "平屋" || jyukyoKubun == "マンション等の一室")
                             {
-                                btable = 25;
+                                floodBasePercent = 25;
                             }
-                            else if (JyuukyoNominal == "二階建以上")
+                            else if (jyukyoKubun == "二階建以上")
                             {
-                                btable = 20;
+                                floodBasePercent = 20;
                             }
                             break;
                         case "床下":
-                            btable = 0;
+                            floodBasePercent = 0;
                             break;
                         default:
                             break;
                     }
-                    stable = 0;
+                    damagePercent = 0;
                     // A missing flood depth or dwelling type forces the flood ratio to 0, even if
-                    // an unknown depth left btable at 0.
+                    // an unknown depth left floodBasePercent at 0.
                     if (String.IsNullOrEmpty(D["KOS011_T_1_" + Convert.ToString(number) + "_12"].S) ||
                         String.IsNullOrEmpty(D["KOS011_T_1_" + Convert.ToString(number) + "_3"].S))
                     {
-                        stable = 0;
+                        damagePercent = 0;
                     }
                     else
                     {
-                        String suiiGen = D["KOS011_T_1_" + Convert.ToString(number) + "_13"].S;
+                        String shinsuiJikan = D["KOS011_T_1_" + Convert.ToString(number) + "_13"].S;
                         if (D["KOS011_T_1_" + Convert.ToString(number) + "_14"].S == "有")
                         {
-                            if (suiiGen == "24時間以上")
+                            if (shinsuiJikan == "24時間以上")
                             {
-                                stable = btable + 30;
+                                damagePercent = floodBasePercent + 30;
                             }
                             else
                             {
-                                stable = btable + 15;
+                                damagePercent = floodBasePercent + 15;
                             }
                         }
-                        else if (suiiGen == "24時間以上")
+                        else if (shinsuiJikan == "24時間以上")
                         {
-                            stable = btable + 15;
+                            damagePercent = floodBasePercent + 15;
                         }
                         else
                         {
-                            stable = btable;
+                            damagePercent = floodBasePercent;
                         }
                     }
                     // Flood ratio is the depth-based base plus 15 for either condition, or plus 30
                     // for both: field 14 "有" together with a duration of 24 hours or more. The
                     // total is capped at 100, so 65 + 30 = 95 stays 95.
-                    D["KOS011_T_1_" + Convert.ToString(number) + "_15"].C = Math.Min(stable, 100);
+                    D["KOS011_T_1_" + Convert.ToString(number) + "_15"].C = Math.Min(damagePercent, 100);
 
                     if (String.IsNullOrEmpty(D["KOS011_T_2_" + Convert.ToString(number) + "_2"].S) ||
                         String.IsNullOrEmpty(D["KOS011_T_1_" + Convert.ToString(number) + "_4"].S))
@@ -163,43 +163,43 @@ namespace Hand.Fendevio.Shotoku23
                                 D["KOS011_T_1_" + Convert.ToString(number) + "_4"].S);
                     }
 
-                    Decimal Kalicost = 0;
+                    Decimal nensuOrRitsu = 0;
                     switch (D["KOS011_T_1_" + Convert.ToString(number) + "_4"].S)
                     {
                         case "木造又は合成樹脂造":
-                            Kalicost = 22;
+                            nensuOrRitsu = 22;
                             break;
                         case "木骨モルタル造":
-                            Kalicost = 20;
+                            nensuOrRitsu = 20;
                             break;
                         case "鉄骨鉄筋コンクリート造":
                         case "鉄筋コンクリート造":
-                            Kalicost = 47;
+                            nensuOrRitsu = 47;
                             break;
                         case "金属造（骨格材の肉厚4mm超）":
-                            Kalicost = 34;
+                            nensuOrRitsu = 34;
                             break;
                         case "金属造（骨格材の肉厚3mm超4mm以下）":
-                            Kalicost = 27;
+                            nensuOrRitsu = 27;
                             break;
                         case "金属造（骨格材の肉厚3mm以下）":
-                            Kalicost = 19;
+                            nensuOrRitsu = 19;
                             break;
                         default:
-                            Kalicost = 0;
+                            nensuOrRitsu = 0;
                             break;
                     }
-                    D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C = Kalicost;
+                    D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C = nensuOrRitsu;
                     // The straight-line life is 1.5 times the statutory life, rounded down. For
                     // example, 47 becomes 70 and 19 becomes 28.
                     D["KOS011_T_2_" + Convert.ToString(number) + "_19"].C =
                         Utility.RoundDown(D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C * 1.5m);
-                    Kalicost = 0;
+                    nensuOrRitsu = 0;
                     // An age of 0 means no used-asset adjustment. Field 16 stays 0, so the rate
                     // lookup below falls back to the ×1.5 life in field 19.
                     if (D["KOS011_T_1_" + Convert.ToString(number) + "_8"].C == 0)
                     {
-                        Kalicost = 0;
+                        nensuOrRitsu = 0;
                     }
                     else if (D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C >
                         D["KOS011_T_1_" + Convert.ToString(number) + "_8"].C)
@@ -207,7 +207,7 @@ namespace Hand.Fendevio.Shotoku23
                         // Useful life for a used building whose age is below the statutory life:
                         // (life − age + age × 0.2) × 1.5, rounded down, with a minimum of 2. For
                         // example, life 22 and age 10 give (12 + 2) × 1.5 = 21.
-                        Kalicost = Math.Max(Utility.RoundDown((D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C -
+                        nensuOrRitsu = Math.Max(Utility.RoundDown((D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C -
                         D["KOS011_T_1_" + Convert.ToString(number) + "_8"].C +
                         D["KOS011_T_1_" + Convert.ToString(number) + "_8"].C * 0.2m) * 1.5m), 2);
                     }
@@ -215,27 +215,27 @@ namespace Hand.Fendevio.Shotoku23
                     {
                         // When the age reaches the statutory life, only 20% of the life is used:
                         // 22 × 0.2 × 1.5 = 6.6, which becomes 6. The result never falls below 2.
-                        Kalicost = Math.Max(Utility.RoundDown(D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C * 0.2m * 1.5m), 2);
+                        nensuOrRitsu = Math.Max(Utility.RoundDown(D["KOS011_T_2_" + Convert.ToString(number) + "_18"].C * 0.2m * 1.5m), 2);
                     }
 
-                    D["KOS011_T_2_" + Convert.ToString(number) + "_16"].C = Kalicost;
-                    Kalicost = 0;
+                    D["KOS011_T_2_" + Convert.ToString(number) + "_16"].C = nensuOrRitsu;
+                    nensuOrRitsu = 0;
                     if (D["KOS011_T_2_" + Convert.ToString(number) + "_19"].C == 0)
                     {
-                        Kalicost = 0;
+                        nensuOrRitsu = 0;
                     }
                     else if (D["KOS011_T_2_" + Convert.ToString(number) + "_16"].C == 0)
                     {
-                        Kalicost = Utility.GetTeigakuSyokyakuRate(
+                        nensuOrRitsu = Utility.GetTeigakuSyokyakuRate(
                             D["KOS011_T_2_" + Convert.ToString(number) + "_19"].I, false);
                     }
                     else
                     {
-                        Kalicost = Utility.GetTeigakuSyokyakuRate(
+                        nensuOrRitsu = Utility.GetTeigakuSyokyakuRate(
                             D["KOS011_T_2_" + Convert.ToString(number) + "_16"].I, false);
                     }
 
-                    D["KOS011_T_2_" + Convert.ToString(number) + "_5"].C = Kalicost;
+                    D["KOS011_T_2_" + Convert.ToString(number) + "_5"].C = nensuOrRitsu;
 
 
                     D["KOS011_T_2_" + Convert.ToString(number) + "_6"].C =
@@ -250,11 +250,11 @@ namespace Hand.Fendevio.Shotoku23
 
                     // Rebuild cost is the unit cost from GetKojiHiyo times field 9 times 1000.
                     // Field 9 is taken to be in units that need this scaling.
-                    Decimal buff201 =
+                    Decimal saishutokuKagaku =
                         D["KOS011_T_2_" + Convert.ToString(number) + "_3"].C *
                         D["KOS011_T_1_" + Convert.ToString(number) + "_9"].C * 1000;
-                    Decimal Kalicostrate;
-                    Kalicostrate = Utility.GetTeigakuSyokyakuRate(
+                    Decimal rate19;
+                    rate19 = Utility.GetTeigakuSyokyakuRate(
                             D["KOS011_T_2_" + Convert.ToString(number) + "_19"].I, false);
 
                     if (D["KOS011_T_2_" + Convert.ToString(number) + "_16"].I == 0)
@@ -267,9 +267,9 @@ namespace Hand.Fendevio.Shotoku23
                         // rate × age. It applies only when a used-asset life was computed, so a
                         // zero age gives no deduction here.
                         D["KOS011_T_2_" + Convert.ToString(number) + "_21"].C =
-                            Math.Min(Utility.RoundUp(buff201 * 0.9m * Kalicostrate *
+                            Math.Min(Utility.RoundUp(saishutokuKagaku * 0.9m * rate19 *
                             D["KOS011_T_1_" + Convert.ToString(number) + "_8"].C, 0),
-                            Utility.RoundUp(buff201 * 0.95m, 0));
+                            Utility.RoundUp(saishutokuKagaku * 0.95m, 0));
                     }
 
                     // When field 21 exceeds the rebuild cost, the result is clamped to 0 rather
@@ -283,7 +283,7 @@ namespace Hand.Fendevio.Shotoku23
 
                     // The larger of the entered value in field 1 and the computed value in field 4
                     // is the base for depreciation.
-                    Decimal buff202 = Math.Max(
+                    Decimal shokyakuKiso = Math.Max(
                         D["KOS011_T_2_" + Convert.ToString(number) + "_1"].C,
                         D["KOS011_T_2_" + Convert.ToString(number) + "_4"].C
                         );
@@ -292,14 +292,14 @@ namespace Hand.Fendevio.Shotoku23
                     // at 95% of the base. The remaining value therefore never drops below 5% of
                     // the base.
                     D["KOS011_T_2_" + Convert.ToString(number) + "_7"].C =
-                        Math.Min(Utility.RoundUp(buff202 * 0.9m *
+                        Math.Min(Utility.RoundUp(shokyakuKiso * 0.9m *
                         D["KOS011_T_2_" + Convert.ToString(number) + "_5"].C *
                         D["KOS011_T_2_" + Convert.ToString(number) + "_6"].C, 0),
-                        Utility.RoundUp(buff202 * 0.95m, 0));
+                        Utility.RoundUp(shokyakuKiso * 0.95m, 0));
 
                     D["KOS011_T_2_" + Convert.ToString(number) + "_8"].C =
                         Utility.NegativeToZero(
-                            buff202 - D["KOS011_T_2_" + Convert.ToString(number) + "_7"].C);
+                            shokyakuKiso - D["KOS011_T_2_" + Convert.ToString(number) + "_7"].C);
 
                     // Damage ratio is the structural-damage percent plus the flood-depth percent,
                     // capped at 100.
@@ -345,54 +345,54 @@ namespace Hand.Fendevio.Shotoku23
 
                 // Household goods amount by household type and age of the head. Age bands are
                 // below 30, 30 to 39, 40 to 49, and 50 or older. Unknown household types give 0.
-                Decimal Destructag = 0;
-                Decimal atmori = D["KOS011_T_3_1_2"].C;
+                Decimal kazaiTableValue = 0;
+                Decimal setainushiNenrei = D["KOS011_T_3_1_2"].C;
                 switch (D["KOS011_T_3_1_3"].S)
                 {
                     case "独身・離婚":
-                        Destructag = 3000000;
+                        kazaiTableValue = 3000000;
                         break;
                     case "夫婦":
-                        if (atmori < 30)
+                        if (setainushiNenrei < 30)
                         {
-                            Destructag = 5000000;
+                            kazaiTableValue = 5000000;
                         }
-                        else if (30 <= atmori && atmori < 40)
+                        else if (30 <= setainushiNenrei && setainushiNenrei < 40)
                         {
-                            Destructag = 8000000;
+                            kazaiTableValue = 8000000;
                         }
-                        else if (40 <= atmori && atmori < 50)
+                        else if (40 <= setainushiNenrei && setainushiNenrei < 50)
                         {
-                            Destructag = 11000000;
+                            kazaiTableValue = 11000000;
                         }
-                        else if (50 <= atmori)
+                        else if (50 <= setainushiNenrei)
                         {
-                            Destructag = 11500000;
+                            kazaiTableValue = 11500000;
                         }
                         break;
                     case "死別":
-                        if (atmori < 30)
+                        if (setainushiNenrei < 30)
                         {
-                            Destructag = 3700000;
+                            kazaiTableValue = 3700000;
                         }
-                        else if (30 <= atmori && atmori < 40)
+                        else if (30 <= setainushiNenrei && setainushiNenrei < 40)
                         {
-                            Destructag = 6700000;
+                            kazaiTableValue = 6700000;
                         }
-                        else if (40 <= atmori && atmori < 50)
+                        else if (40 <= setainushiNenrei && setainushiNenrei < 50)
                         {
-                            Destructag = 9700000;
+                            kazaiTableValue = 9700000;
                         }
-                        else if (50 <= atmori)
+                        else if (50 <= setainushiNenrei)
                         {
-                            Destructag = 10200000;
+                            kazaiTableValue = 10200000;
                         }
                         break;
                     default:
-                        Destructag = 0;
+                        kazaiTableValue = 0;
                         break;
                 }
-                D["KOS011_T_3_1_4"].C = Destructag;
+                D["KOS011_T_3_1_4"].C = kazaiTableValue;
 
                 // Each person of one kind adds 1,300,000 and each of the other kind adds 800,000.
                 // For example, 2 and 1 give 3,400,000 added to the base amount.
@@ -403,8 +403,8 @@ namespace Hand.Fendevio.Shotoku23
                 // Household goods reuse the structural-damage percent of building 1 only.
                 D["KOS011_T_3_1_12"].C = D["KOS011_T_1_1_11"].C;
 
-                Destructag = 0;
-                String jyuukyonominal = D["KOS011_T_1_1_3"].S;
+                kazaiTableValue = 0;
+                String kazaiJyukyoKubun = D["KOS011_T_1_1_3"].S;
                 // Household goods use their own depth table for building 1, which has higher
                 // percentages than the building table above. Both of the two deepest bands give
                 // 100 for single-storey homes.
@@ -412,81 +412,81 @@ namespace Hand.Fendevio.Shotoku23
                 {
                     case "床上（1.5m以上）":
                     case "床上（1m以上1.5m未満）":
-                        if (jyuukyonominal == "平屋" || jyuukyonominal == "マンション等の一室")
+                        if (kazaiJyukyoKubun == "平屋" || kazaiJyukyoKubun == "マンション等の一室")
                         {
-                            Destructag = 100;
+                            kazaiTableValue = 100;
                         }
-                        else if (jyuukyonominal == "二階建以上")
+                        else if (kazaiJyukyoKubun == "二階建以上")
                         {
-                            Destructag = 70;
+                            kazaiTableValue = 70;
                         }
                         break;
                     case "床上（50cm以上1m未満）":
-                        if (jyuukyonominal == "平屋" || jyuukyonominal == "マンション等の一室")
+                        if (kazaiJyukyoKubun == "平屋" || kazaiJyukyoKubun == "マンション等の一室")
                         {
-                            Destructag = 75;
+                            kazaiTableValue = 75;
                         }
-                        else if (jyuukyonominal == "二階建以上")
+                        else if (kazaiJyukyoKubun == "二階建以上")
                         {
-                            Destructag = 55;
+                            kazaiTableValue = 55;
                         }
                         break;
                     case "床上（50cm未満）":
-                        if (jyuukyonominal == "平屋" || jyuukyonominal == "マンション等の一室")
+                        if (kazaiJyukyoKubun == "平屋" || kazaiJyukyoKubun == "マンション等の一室")
                         {
-                            Destructag = 40;
+                            kazaiTableValue = 40;
                         }
-                        else if (jyuukyonominal == "二階建以上")
+                        else if (kazaiJyukyoKubun == "二階建以上")
                         {
-                            Destructag = 25;
+                            kazaiTableValue = 25;
                         }
                         break;
                     default:
                         break;
                 }
-                stable = 0;
+                damagePercent = 0;
                 if (String.IsNullOrEmpty(D["KOS011_T_1_1_12"].S) ||
                     String.IsNullOrEmpty(D["KOS011_T_1_1_3"].S))
                 {
-                    stable = 0;
+                    damagePercent = 0;
                 }
                 else if (D["KOS011_T_1_1_12"].S == "床下")
                 {
-                    stable = 0;
+                    damagePercent = 0;
                 }
                 else
                 {
-                    String suiiGen = D["KOS011_T_1_1_13"].S;
+                    String shinsuiJikan = D["KOS011_T_1_1_13"].S;
                     if (D["KOS011_T_1_1_14"].S == "有")
                     {
-                        if (suiiGen == "24時間以上")
+                        if (shinsuiJikan == "24時間以上")
                         {
-                            stable = Destructag + 30;
+                            damagePercent = kazaiTableValue + 30;
                         }
                         else
                         {
-                            stable = Destructag + 15;
+                            damagePercent = kazaiTableValue + 15;
                         }
                     }
-                    else if (suiiGen == "24時間以上")
+                    else if (shinsuiJikan == "24時間以上")
                     {
-                        stable = Destructag + 15;
+                        damagePercent = kazaiTableValue + 15;
                     }
                     else
                     {
-                        stable = Destructag;
+                        damagePercent = kazaiTableValue;
                     }
                 }
-                D["KOS011_T_3_1_13"].C = Math.Min(stable, 100);
+                D["KOS011_T_3_1_13"].C = Math.Min(damagePercent, 100);
                 D["KOS011_T_3_1_11"].C = Math.Min(D["KOS011_T_3_1_12"].C + D["KOS011_T_3_1_13"].C, 100);
                 // The base is the larger of the standard amount and the itemised KOS012 total.
-                Decimal buff301 = Math.Max(D["KOS011_T_3_1_8"].C, D["KOS011_T_3_1_1"].C);
+                Decimal kazaiKiso = Math.Max(D["KOS011_T_3_1_8"].C, D["KOS011_T_3_1_1"].C);
                 D["KOS011_T_3_1_9"].C =
                     D["KOS011_T_3_1_10"].C == 0
                     ? 0
-                    : Utility.RoundUp(buff301 * D["KOS011_T_3_1_11"].C * 0.01m, 0);
+                    : Utility.RoundUp(kazaiKiso * D["KOS011_T_3_1_11"].C * 0.01m, 0);
                 D["KOS011_T_3_1_14"].C =
-                    Utility.RoundUp(D["KOS011_T_3_1_10"].C == 0 ? buff301 * D["KOS011_T_3_1_11"].C * 0.01m
+                    Utility.RoundUp(D["KOS011_T_3_1_10"].C == 0 ? kazaiKiso * D["KOS011_T_3_1_11"].C * 0.01m
                     : D["KOS011_T_3_1_9"].C * D["KOS011_T_3_1_10"].C * 0.01m, 0);
                 // The insurance offset is prorated by the field 10 percent when field 10 is
                 // non-zero. For example, an offset of 1,000,000 at 40% becomes 400,000.
@@ -620,7 +620,7 @@ namespace Hand.Fendevio.Shotoku23
                     // depreciation.
                     if (start < end)
                     {
-                        long buff = Microsoft.VisualBasic.DateAndTime.DateDiff(
+                        long months = Microsoft.VisualBasic.DateAndTime.DateDiff(
                             Microsoft.VisualBasic.DateInterval.Month,
                             start,
                             end,
@@ -630,7 +630,7 @@ namespace Hand.Fendevio.Shotoku23
                         // Rounds elapsed months to whole years, with six or more leftover months
                         // counting as a full year. For example, 29 months gives quotient 2 and
                         // remainder 5, so 2 years, while 30 months gives remainder 6, so 3 years.
-                        long quotient = Math.DivRem(buff, 12, out remainder);
+                        long quotient = Math.DivRem(months, 12, out remainder);
                         result = quotient + (remainder < 6 ? 0 : 1);
                     }
                 }
@@ -644,55 +644,55 @@ namespace Hand.Fendevio.Shotoku23
 
         private static Decimal GetKojiHiyo(String pref_, String kozo_)
         {
-            Dictionary<String , int> prefProd = new Dictionary<String,int>();
+            Dictionary<String , int> prefOrder = new Dictionary<String,int>();
 
-            prefProd.Add("北海道" ,0 );
-            prefProd.Add("青森"   ,1 );
-            prefProd.Add("岩手"   ,2 );
-            prefProd.Add("宮城"   ,3 );
-            prefProd.Add("秋田"   ,4 );
-            prefProd.Add("山形"   ,5 );
-            prefProd.Add("福島"   ,6 );
-            prefProd.Add("茨城"   ,7 );
-            prefProd.Add("栃木"   ,8 );
-            prefProd.Add("群馬"   ,9 );
-            prefProd.Add("埼玉"   ,10);
-            prefProd.Add("千葉"   ,11);
-            prefProd.Add("東京都" ,12);
-            prefProd.Add("神奈川"  ,13);
-            prefProd.Add("新潟"   ,14);
-            prefProd.Add("富山"   ,15);
-            prefProd.Add("石川"   ,16);
-            prefProd.Add("福井"   ,17);
-            prefProd.Add("山梨"   ,18);
-            prefProd.Add("長野"   ,19);
-            prefProd.Add("岐阜"   ,20);
-            prefProd.Add("静岡"   ,21);
-            prefProd.Add("愛知"   ,22);
-            prefProd.Add("三重"   ,23);
-            prefProd.Add("滋賀"   ,24);
-            prefProd.Add("京都"   ,25);
-            prefProd.Add("大阪"   ,26);
-            prefProd.Add("兵庫"   ,27);
-            prefProd.Add("奈良"   ,28);
-            prefProd.Add("和歌山"  ,29);
-            prefProd.Add("鳥取"   ,30);
-            prefProd.Add("島根"   ,31);
-            prefProd.Add("岡山"   ,32);
-            prefProd.Add("広島"   ,33);
-            prefProd.Add("山口"   ,34);
-            prefProd.Add("徳島"   ,35);
-            prefProd.Add("香川"   ,36);
-            prefProd.Add("愛媛"   ,37);
-            prefProd.Add("高知"   ,38);
-            prefProd.Add("福岡"   ,39);
-            prefProd.Add("佐賀"   ,40);
-            prefProd.Add("長崎"   ,41);
-            prefProd.Add("熊本"   ,42);
-            prefProd.Add("大分"   ,43);
-            prefProd.Add("宮崎"   ,44);
-            prefProd.Add("鹿児島"  ,45);
-            prefProd.Add("沖縄"   ,46);
+            prefOrder.Add("北海道" ,0 );
+            prefOrder.Add("青森"   ,1 );
+            prefOrder.Add("岩手"   ,2 );
+            prefOrder.Add("宮城"   ,3 );
+            prefOrder.Add("秋田"   ,4 );
+            prefOrder.Add("山形"   ,5 );
+            prefOrder.Add("福島"   ,6 );
+            prefOrder.Add("茨城"   ,7 );
+            prefOrder.Add("栃木"   ,8 );
+            prefOrder.Add("群馬"   ,9 );
+            prefOrder.Add("埼玉"   ,10);
+            prefOrder.Add("千葉"   ,11);
+            prefOrder.Add("東京都" ,12);
+            prefOrder.Add("神奈川"  ,13);
+            prefOrder.Add("新潟"   ,14);
+            prefOrder.Add("富山"   ,15);
+            prefOrder.Add("石川"   ,16);
+            prefOrder.Add("福井"   ,17);
+            prefOrder.Add("山梨"   ,18);
+            prefOrder.Add("長野"   ,19);
+            prefOrder.Add("岐阜"   ,20);
+            prefOrder.Add("静岡"   ,21);
+            prefOrder.Add("愛知"   ,22);
+            prefOrder.Add("三重"   ,23);
+            prefOrder.Add("滋賀"   ,24);
+            prefOrder.Add("京都"   ,25);
+            prefOrder.Add("大阪"   ,26);
+            prefOrder.Add("兵庫"   ,27);
+            prefOrder.Add("奈良"   ,28);
+            prefOrder.Add("和歌山"  ,29);
+            prefOrder.Add("鳥取"   ,30);
+            prefOrder.Add("島根"   ,31);
+            prefOrder.Add("岡山"   ,32);
+            prefOrder.Add("広島"   ,33);
+            prefOrder.Add("山口"   ,34);
+            prefOrder.Add("徳島"   ,35);
+            prefOrder.Add("香川"   ,36);
+            prefOrder.Add("愛媛"   ,37);
+            prefOrder.Add("高知"   ,38);
+            prefOrder.Add("福岡"   ,39);
+            prefOrder.Add("佐賀"   ,40);
+            prefOrder.Add("長崎"   ,41);
+            prefOrder.Add("熊本"   ,42);
+            prefOrder.Add("大分"   ,43);
+            prefOrder.Add("宮崎"   ,44);
+            prefOrder.Add("鹿児島"  ,45);
+            prefOrder.Add("沖縄"   ,46);
 
             // 	地域別適用建築資材費表　(全国表)
             // 	木造
@@ -740,7 +740,7 @@ namespace Hand.Fendevio.Shotoku23
             // Throws KeyNotFoundException when the prefecture is not one of the 47 keys above. The
             // caller only calls this when the prefecture field is non-empty, and the exception
             // surfaces as a LambdaException.
-            int prefIndex = prefProd[pref_];
+            int prefIndex = prefOrder[pref_];
             // Both wood structure types share the wood table, and all three metal thicknesses
             // share LS. Only the useful life set in Calculate tells those metal types apart.
             switch ( kozo_){

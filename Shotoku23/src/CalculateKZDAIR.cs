@@ -20,14 +20,13 @@ namespace Hand.Fendevio.Shotoku23
 			string ret_ = string.Empty;
 			try
 			{
-				Row Row = new Row();
-				Cell C = new Cell();
+				Row row = new Row();
+				Cell cell = new Cell();
 				// The limit of 60 applies to the taxpayer name and representative name joined by
 				// one full-width space.
-				C.MaxInt = 60;
-				// LimitInputCheckStr is given only C and the joined text; the shown code does not
-				// say whether it cuts the text or checks it.
-				ret_ = Row.LimitInputCheckStr(C, D["X_NOZEISHANM"].S+"　"+D["X_DAIHYONM"].S);
+				cell.MaxInt = 60;
+				// LimitInputCheckStr cuts the joined text to at most cell.MaxInt Shift_JIS bytes.
+				ret_ = row.LimitInputCheckStr(cell, D["X_NOZEISHANM"].S+"　"+D["X_DAIHYONM"].S);
 			}
 			catch
 			{

@@ -37,16 +37,16 @@ namespace Hand.Fendevio.Shotoku23
 
             // A nonzero companion field sets the checkbox field to 4, otherwise to 0; zero or
             // blank input clears the box.
-            D["KZTMP2_T_1_1_3"].C = D["KZTMP2_T_1_1_4"].C != (decimal)0 ? 4 : 0;		//住所☑
-            D["KZTMP2_T_1_1_5"].C = D["KZTMP2_T_1_1_6"].C != (decimal)0 ? 4 : 0;		//氏名☑
-            D["KZTMP2_T_1_1_9"].C = D["KZTMP2_T_1_1_10"].C != (decimal)0 ? 4 : 0;		//職業☑
+            D["KZTMP2_T_1_1_3"].C = D["KZTMP2_T_1_1_4"].C != 0 ? 4 : 0;		//住所☑
+            D["KZTMP2_T_1_1_5"].C = D["KZTMP2_T_1_1_6"].C != 0 ? 4 : 0;		//氏名☑
+            D["KZTMP2_T_1_1_9"].C = D["KZTMP2_T_1_1_10"].C != 0 ? 4 : 0;		//職業☑
             #endregion
 
             #region "申述人"
 
             // When X_ZEIRISHIKBN is 0 the accountant's own name is used, otherwise the office name
             // fills the name field.
-            D["KZTMP2_T_1_1_14"].S = D["X_ZEIRISHIKBN"].C == (decimal)0 ? D["X_ZEIRISHINM"].S : D["X_ZEIRISHIJIMUSYONM"].S;	//氏名(審査請求人)
+            D["KZTMP2_T_1_1_14"].S = D["X_ZEIRISHIKBN"].C == 0 ? D["X_ZEIRISHINM"].S : D["X_ZEIRISHIJIMUSYONM"].S;	//氏名(審査請求人)
             D["KZTMP2_T_1_1_15"].S = D["X_ZEIRISHIJIMUSYONM"].S;		//事務所名
             D["KZTMP2_T_1_1_16"].S = D["X_ZEIRISHIADR"].S;				//事務所住所
             D["KZTMP2_T_1_1_17"].S = D["X_ZEIRISHITELtel1"].S;			//TEL(1)
@@ -74,7 +74,7 @@ namespace Hand.Fendevio.Shotoku23
 
             // Same 4/0 checkbox rule as above, but written as a string into the S property rather
             // than C.
-            D["KZTMP2_T_1_1_35"].S = D["KZTMP2_T_1_1_36"].C != (decimal)0 ? "4" : "0";
+            D["KZTMP2_T_1_1_35"].S = D["KZTMP2_T_1_1_36"].C != 0 ? "4" : "0";
             // The tax office name has "税務署長" appended, so an empty office name still yields that
             // suffix alone.
             D["KZTMP2_T_1_1_39"].S = D["X_ZEIMUSHOzeimushoNM"].S + "税務署長";

@@ -293,12 +293,12 @@ namespace Hand.Fendevio.Shotoku23
                 // リビュートが非制御･数値の場合、履歴市町村コードが、デジタル申告書マスター（地方公共団体
                 // 情報テーブル）に登録されているかどうかチェックする。市町村コードがデジタル申告書マスター
                 // （地方公共団体情報テーブル）に登録されていない場合は、市町村名をクリアする。
-                string[] Value = D[fieldName_].S.Split('：');
+                string[] codeAndName = D[fieldName_].S.Split('：');
 
-                if ((Value.Length > 0) && (Value[0] != string.Empty))
+                if ((codeAndName.Length > 0) && (codeAndName[0] != string.Empty))
                 {
-                    Hand.Fendevio.Athena.DenshiMaster2.MasterFileLibrary CkMaster = new Hand.Fendevio.Athena.DenshiMaster2.MasterFileLibrary();
-                    if (!CkMaster.IsExistCityCode(Value[0]))
+                    Hand.Fendevio.Athena.DenshiMaster2.MasterFileLibrary master = new Hand.Fendevio.Athena.DenshiMaster2.MasterFileLibrary();
+                    if (!master.IsExistCityCode(codeAndName[0]))
                     {
                         // Clears the whole field, code and name together, when the code is not in
                         // the master list.

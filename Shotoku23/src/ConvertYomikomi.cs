@@ -15,7 +15,7 @@ namespace Hand.Fendevio.Shotoku23
 		{
 			try
 			{
-				Table_KKIHON.SinkokuKind e = Table_KKIHON.GetSinkokuKind(D);
+				Table_KKIHON.SinkokuKind sinkokuKind = Table_KKIHON.GetSinkokuKind(D);
 
 				D["KKIHON_T_1_3_1"].SS = "読込データ";
 
@@ -75,7 +75,7 @@ namespace Hand.Fendevio.Shotoku23
 				}
 
 				//軽減・特別控除額　修正
-				if (e == Table_KKIHON.SinkokuKind.損失震災)
+				if (sinkokuKind == Table_KKIHON.SinkokuKind.損失震災)
 				{
 					for (Int32 c = 1; c <= 3; c++)
 					{
@@ -90,7 +90,7 @@ namespace Hand.Fendevio.Shotoku23
 					D["KOA024_T_10_1_12"].SS = "480,000";
 				}
 				//軽減・特別控除額　修正
-				if (e == Table_KKIHON.SinkokuKind.損失震災)
+				if (sinkokuKind == Table_KKIHON.SinkokuKind.損失震災)
 				{
 					// Subtracts KOA128_T_2_1_1 from KOA028_T_3_1_2 for disaster-loss returns only;
 					// the result may be negative.

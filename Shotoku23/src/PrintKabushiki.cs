@@ -170,19 +170,19 @@ namespace Hand.Fendevio.Shotoku23 {
         } //end of DrawKOC111
 
         /// <summary>
-        /// Detail page; its KOC113 rows and KOC1141 table span several pages of row1 rows each.
+        /// Detail page; its KOC113 rows and KOC1141 table span several pages of slotsPerPage rows each.
         /// </summary>
         public class DrawKOC112 : DrawClass {
-            private int row1;
+            private int slotsPerPage;
             public DrawKOC112(string id_, string printdll_, DataManager dm_)
                 : base(id_, printdll_, dm_) {
                 this.onJyokenZero += Zero;
                 this.onJudgeJyoken += JyokenPrint;
                 this.DataRows = new DataRow[1][] { dm_.T.Tables["KOC1141"].Select(string.Empty, "VIEWIDX") };
                 // KOC082 holds 5 rows per page and KOC112 holds 2.
-                row1 = id_.Equals("KOC082") ? 5 : 2;
-                int row2 = id_.Equals("KOC082") ? 5 : 2;
-                int position = 1;
+                slotsPerPage = id_.Equals("KOC082") ? 5 : 2;
+                int tableRowsPerPage = id_.Equals("KOC082") ? 5 : 2;
+                int slotPages = 1;
                 // Scans slots 10 down to 1 for the last one holding any text or nonzero amount.
                 // Its slot number sets the page count: slot 7 with 2 rows per page gives (7+1)/2 =
                 // 4 pages.
@@ -200,19 +200,19 @@ namespace Hand.Fendevio.Shotoku23 {
                         || dm_["KOC113_T_1_6_" + System.Convert.ToString(pos)].C != 0
                         || dm_["KOC113_T_1_7_" + System.Convert.ToString(pos)].C != 0) {
                         // Ceiling division: slot 7 with 5 rows per page gives (7+4)/5 = 2.
-                        position = (pos + (row1 - 1)) / row1;
+                        slotPages = (pos + (slotsPerPage - 1)) / slotsPerPage;
                         break;
                     }
                 }
                 // The table needs its own page count, also rounded up; the larger of the two
-                // counts wins. When nothing is entered, position stays 1.
-                int cnt = (PrintUtility.RecordCount(dm_.T.Tables["KOC1141"], string.Empty) + (row2 - 1)) / row2;
-                MaxPageNo = Math.Max(position, cnt);
+                // counts wins. When nothing is entered, slotPages stays 1.
+                int tablePages = (PrintUtility.RecordCount(dm_.T.Tables["KOC1141"], string.Empty) + (tableRowsPerPage - 1)) / tableRowsPerPage;
+                MaxPageNo = Math.Max(slotPages, tablePages);
             }
 
             /// <summary>
             /// Maps KOC113 field slots to the current page: slot n on page p reads slot n +
-            /// (p-1)*row1. Fields with item 3 equal to "11" are not shifted.
+            /// (p-1)*slotsPerPage. Fields with item 3 equal to "11" are not shifted.
             /// </summary>
             public override void OnDataManager(ref OutRecClass outrec_, int recno_) {
                 if (outrec_.FieldName.タグ名 == "KOC113" && outrec_.FieldName.要素３ != "11") {
@@ -220,7 +220,7 @@ namespace Hand.Fendevio.Shotoku23 {
                         case 1:
                             break;
                         case 2:
-                            outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (CurPageNo - 1) * row1);
+                            outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (CurPageNo - 1) * slotsPerPage);
                             break;
                         case 3:
                         case 4:
@@ -228,7 +228,7 @@ namespace Hand.Fendevio.Shotoku23 {
                             // KOC082 fills its 10 slots in two pages of 5, so pages 3 to 5 print
                             // nothing from KOC113. KOC112 uses 5 pages of 2.
                             if (ID != "KOC082") {
-                                outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (CurPageNo - 1) * row1);
+                                outrec_.FieldName.要素３ = System.Convert.ToString(System.Convert.ToInt32(outrec_.FieldName.要素３) + (CurPageNo - 1) * slotsPerPage);
                                 break;
                             }
                             outrec_.IsPrint = false;

@@ -19,18 +19,18 @@ namespace Hand.Fendevio.Shotoku23 {
                 case "KOA070":
                 case "KOA071":
                     {
-                        DrawKOA070 kOA070 = new DrawKOA070( "KOA070" , "ShotokuPrn23.dll", dm_ );
-                        kOA070.RowJiyou = 4;
+                        DrawKOA070 firstPage = new DrawKOA070( "KOA070" , "ShotokuPrn23.dll", dm_ );
+                        firstPage.RowJiyou = 4;
                         // Only more rows than RowJiyou need detail sheets; with exactly RowJiyou
                         // rows, every row fits.
-                        kOA070.IsJiyou = PrintUtility.RecordCount( dm_.T.Tables["KOA0901"], string.Empty ) > kOA070.RowJiyou;
-                        this.drawClasses.Add( kOA070 );
-                        if( kOA070.IsJiyou ) {
-                            DrawKOA070_1 kOA070_1 = new DrawKOA070_1( "KOA070_1" , "ShotokuPrn23.dll", dm_ );
+                        firstPage.IsJiyou = PrintUtility.RecordCount( dm_.T.Tables["KOA0901"], string.Empty ) > firstPage.RowJiyou;
+                        this.drawClasses.Add( firstPage );
+                        if( firstPage.IsJiyou ) {
+                            DrawKOA070_1 detailPages = new DrawKOA070_1( "KOA070_1" , "ShotokuPrn23.dll", dm_ );
                             // The last row on the first page becomes the total line, so detail
                             // sheets begin at that row. With 4 rows that is index 3.
-                            kOA070_1.StartRec = kOA070.RowJiyou - 1;
-                            this.drawClasses.Add( kOA070_1 );
+                            detailPages.StartRec = firstPage.RowJiyou - 1;
+                            this.drawClasses.Add( detailPages );
                         }
                         // The KOA070 id is used for both families; only RowJiyou and the
                         // second-page id differ.
@@ -41,14 +41,14 @@ namespace Hand.Fendevio.Shotoku23 {
                 case "KOA090":
                 case "KOA091":
                     {
-                        DrawKOA070 kOA070 = new DrawKOA070( "KOA090" , "ShotokuPrn23.dll", dm_ );
-                        kOA070.RowJiyou = 5;
-                        kOA070.IsJiyou = PrintUtility.RecordCount( dm_.T.Tables["KOA0901"], string.Empty ) > kOA070.RowJiyou;
-                        this.drawClasses.Add( kOA070 );
-                        if( kOA070.IsJiyou ) {
-                            DrawKOA070_1 kOA070_1 = new DrawKOA070_1( "KOA070_1" , "ShotokuPrn23.dll", dm_ );
-                            kOA070_1.StartRec = kOA070.RowJiyou - 1;
-                            this.drawClasses.Add( kOA070_1 );
+                        DrawKOA070 firstPage = new DrawKOA070( "KOA090" , "ShotokuPrn23.dll", dm_ );
+                        firstPage.RowJiyou = 5;
+                        firstPage.IsJiyou = PrintUtility.RecordCount( dm_.T.Tables["KOA0901"], string.Empty ) > firstPage.RowJiyou;
+                        this.drawClasses.Add( firstPage );
+                        if( firstPage.IsJiyou ) {
+                            DrawKOA070_1 detailPages = new DrawKOA070_1( "KOA070_1" , "ShotokuPrn23.dll", dm_ );
+                            detailPages.StartRec = firstPage.RowJiyou - 1;
+                            this.drawClasses.Add( detailPages );
                         }
                         this.drawClasses.Add( new DrawKOA071( "KOA091" , "ShotokuPrn23.dll", dm_ ) );
                         DocumentName = "確定申告書付表（上場株式等に係る譲渡損失の繰越控除用）";
@@ -212,8 +212,7 @@ namespace Hand.Fendevio.Shotoku23 {
             public override void OnDataManager(ref OutRecClass outrec_, int recno_)
             {
                 // Shifts the page-relative record number so that row 0 reads record StartRec.
-                int intRecno = StartRec + recno_;
-                base.OnDataManager (ref outrec_, intRecno);
+                base.OnDataManager (ref outrec_, StartRec + recno_);
             }
 
             private void JyokenPrint(ref OutRecClass outrec_, DataManager dm_, int recno_)
