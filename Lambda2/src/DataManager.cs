@@ -85,9 +85,6 @@ namespace Hand.Fendevio.Lambda
         /// <summary>項目を取得します</summary>
         public DataItem this[string field_] => GetItem(field_, null);
 
-        /// <summary>項目を取得します</summary>
-        public DataItem this[object field_] => GetItem(Convert.ToString(field_), null);
-
         /// <summary>明細項目（FFFFFF_D_n_Ck）を指定した行で取得します</summary>
         public DataItem this[string field_, DataRow row_] => GetItem(field_, row_);
 

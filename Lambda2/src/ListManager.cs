@@ -8,7 +8,7 @@ namespace Hand.Fendevio.Lambda
     /// 入力履歴のリスト（リスト名ごと）です。
     /// 共通設定ファイルの要素 Lists に &lt;List Name="…"&gt;&lt;Row&gt;&lt;Cell&gt;…&lt;/Cell&gt;&lt;/Row&gt;&lt;/List&gt; の形で持ちます。
     /// </summary>
-    public static partial class ListManager
+    public static class ListManager
     {
         private const string Section = "Lists";
 

@@ -119,11 +119,11 @@ namespace Hand.Fendevio.Lambda
                 return;
             }
             DataRow row = _rows[index_];
-            DataRow next = _rows[other];
+            DataRow otherRow = _rows[other];
             object sort = row["SORT"];
-            row["SORT"] = next["SORT"];
-            next["SORT"] = sort;
-            _rows[index_] = next;
+            row["SORT"] = otherRow["SORT"];
+            otherRow["SORT"] = sort;
+            _rows[index_] = otherRow;
             _rows[other] = row;
             IsChanged = true;
             Fill();

@@ -184,22 +184,22 @@ namespace Hand.Fendevio.Lambda.Print
 
             float top = Margin + TitleHeight;
             float height = PageHeight - Margin - top;
-            float line = listRows == 0 ? 0f : Math.Min(14f, height * 0.6f / (listRows + 1));
-            float fixedHeight = height - line * (listRows + 1);
+            float lineHeight = listRows == 0 ? 0f : Math.Min(14f, height * 0.6f / (listRows + 1));
+            float fixedHeight = height - lineHeight * (listRows + 1);
             int fixedLines = (fields.Count + FixedColumns - 1) / FixedColumns;
-            float cell = fixedLines == 0 ? 0f : Math.Min(20f, (fixedHeight - 6f) / fixedLines);
+            float cellHeight = fixedLines == 0 ? 0f : Math.Min(20f, (fixedHeight - 6f) / fixedLines);
             float columnWidth = (PageWidth - Margin * 2) / FixedColumns;
-            Font font = GetFont(Math.Min(9f, cell * 0.6f));
+            Font font = GetFont(Math.Min(9f, cellHeight * 0.6f));
 
             List<KeyValuePair<OutRecClass, int>> slots = new List<KeyValuePair<OutRecClass, int>>();
             for (int i = 0; i < fields.Count; i++)
             {
                 float x = Margin + (i % FixedColumns) * columnWidth;
-                float y = top + (i / FixedColumns) * cell;
-                RectangleF range = new RectangleF(x + columnWidth * 0.45f, y, columnWidth * 0.55f - 2f, cell);
+                float y = top + (i / FixedColumns) * cellHeight;
+                RectangleF range = new RectangleF(x + columnWidth * 0.45f, y, columnWidth * 0.55f - 2f, cellHeight);
                 OutRecClass outrec = new OutRecClass(new FieldNameClass(fields[i].Key), range, font, new JyokenClass { 個別判定要素 = fields[i].Value });
                 outrec.Caption = fields[i].Key;
-                outrec.CaptionRange = new RectangleF(x, y, columnWidth * 0.45f, cell);
+                outrec.CaptionRange = new RectangleF(x, y, columnWidth * 0.45f, cellHeight);
                 slots.Add(new KeyValuePair<OutRecClass, int>(outrec, 0));
             }
 
@@ -213,9 +213,9 @@ namespace Hand.Fendevio.Lambda.Print
                         columns.Add(column.ColumnName);
                     }
                 }
-                float listTop = top + fixedLines * cell + 6f;
+                float listTop = top + fixedLines * cellHeight + 6f;
                 float width = (PageWidth - Margin * 2) / columns.Count;
-                Font listFont = GetFont(Math.Min(8f, Math.Min(line * 0.6f, width * 0.3f)));
+                Font listFont = GetFont(Math.Min(8f, Math.Min(lineHeight * 0.6f, width * 0.3f)));
                 string tag = list.TableName.Substring(0, 6);
                 string number = list.TableName.Substring(6);
                 for (int r = 0; r < listRows; r++)
@@ -227,13 +227,13 @@ namespace Hand.Fendevio.Lambda.Print
                     }
                     for (int c = 0; c < columns.Count; c++)
                     {
-                        RectangleF range = new RectangleF(Margin + c * width, listTop + (r + 1) * line, width, line);
+                        RectangleF range = new RectangleF(Margin + c * width, listTop + (r + 1) * lineHeight, width, lineHeight);
                         string name = string.Format("{0}_D_{1}_{2}", tag, number, columns[c]);
                         OutRecClass outrec = new OutRecClass(new FieldNameClass(name), range, listFont, new JyokenClass());
                         if (r == 0)
                         {
                             outrec.Caption = columns[c];
-                            outrec.CaptionRange = new RectangleF(range.X, listTop, width, line);
+                            outrec.CaptionRange = new RectangleF(range.X, listTop, width, lineHeight);
                         }
                         slots.Add(new KeyValuePair<OutRecClass, int>(outrec, recno));
                     }
