@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.Misc: button and group box on their WinForms counterparts.
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.UltraWinDock: the dock manager only holds its settings; the docking area is
 // a panel docked at the left of its form and the dockable window fills it.
 using System.ComponentModel;

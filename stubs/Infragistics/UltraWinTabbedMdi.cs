@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.UltraWinTabbedMdi: the tabbed-MDI manager only holds its settings; the MDI
 // children show as ordinary MDI windows of their parent.
 using System.ComponentModel;

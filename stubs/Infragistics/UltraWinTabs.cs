@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.UltraWinTabs: enums for tab drawing, held only.
 namespace Infragistics.Win.UltraWinTabs
 {

@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.UltraWinToolTip: a tooltip manager on WinForms ToolTip, one ToolTip per
 // control so that each control keeps its own title.
 using System;

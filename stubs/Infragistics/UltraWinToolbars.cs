@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.UltraWinToolbars: a toolbars manager that keeps tools by key and shows the
 // tools of its menu bar as a MenuStrip on the form it is docked within.
 using System;

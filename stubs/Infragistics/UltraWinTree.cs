@@ -1,4 +1,4 @@
-// Stand-in for the Infragistics control suite, written from its callers.
+// Stand-in for the Infragistics control suite.
 // Infragistics.Win.UltraWinTree: a tree on TreeView with keyed nodes. Every UltraTreeNode owns
 // one TreeView node; a hidden node is taken out of the TreeView and put back in its place.
 using System;
