@@ -205,7 +205,8 @@ namespace Tests
         public void Kurikoshi_CarriesTheDataIntoANewYear()
         {
             DataManager D = TestData.NewData();
-            DataRow row = Rows(D, "KOA2131", 1)[0];
+            DataRow[] rows = Rows(D, "KOA2131", 2);
+            DataRow row = rows[0];
             FillAndCalculate(D, () =>
             {
                 row["C12"] = "定率法"; row["C13"] = 10; row["C7"] = 1000000m; row["C10"] = 1000000m; row["C15"] = 6; row["C19"] = 5000m;
@@ -223,6 +224,8 @@ namespace Tests
             Assert.Equal(870000m, (decimal)row["C10"]);
             Assert.Equal(870000m, (decimal)row["C9"]);
             Assert.Equal(0m, (decimal)row["C19"]);
+            Assert.Equal(12, (int)row["C15"]);
+            Assert.Equal(0, (int)rows[1]["C15"]);            // 空の行は空のまま
             Assert.Equal(217500m, (decimal)row["C18"]);     // 870,000 × 0.25 × 12/12
         }
 

@@ -38,10 +38,13 @@ namespace Hand.Fendevio.Shotoku23
                 // 修正申告はその年のもの。次の年は確定申告から始める
                 D["KKIHON_T_1_21_1"].SS = "確定";
 
-                // 減価償却資産（一般・不動産）
+                // 減価償却資産（一般・不動産）：資産の入った行だけを直し、空の行は空のままにする
+                string strWhere = "C1 <> '' OR C2 <> '' OR C3 <> '' OR C4 <> '' OR C5 <> '' OR C6 <> '' OR C7 <> 0 OR C8 <> 0 OR C9 <> 0";
+                strWhere += " OR C10 <> 0 OR C11 <> 0 OR C12 <> '' OR C13 <> 0 OR C14 <> 0 OR C15 <> 0 OR C16 <> 0 OR C17 <> 0 OR C18 <> 0";
+                strWhere += " OR C19 <> 0 OR C20 <> 0 OR C21 <> 0 OR C22 <> 0 OR C23 <> 0 OR C24 <> '' OR C25 <> 0 OR C26 <> '' OR C27 <> ''";
                 foreach (string name in new string[] { "KOA2131", "KOA2231" })
                 {
-                    foreach (DataRow row in D.T.Tables[name].Rows)
+                    foreach (DataRow row in D.T.Tables[name].Select(strWhere))
                     {
                         row["C10"] = row["C23"];    // 期首の未償却残高 ← 翌期首帳簿価額
                         // まだ改定償却率に移っていない定率法は、移る年の期首の未償却残高が改定取得価額になる
